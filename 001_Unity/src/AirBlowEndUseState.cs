@@ -1,0 +1,11 @@
+using UnityEngine;
+
+public class AirBlowEndUseState : ToolState
+{
+    public override void OnEnter()
+    {
+        base.OnEnter();
+        // Pass-through state that immediately hands control back to the move state.
+        Parent.FSM.ChangeState(ToolStateName.AirBlowMove);
+    }
+}
