@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using Sirenix.Serialization;
 using Sirenix.OdinInspector;
 using UnityEngine;
 

@@ -1,9 +1,7 @@
 using System;
 using System.Collections.Generic;
 using UnityEngine;
-using Talroza.SpriteAlphaMask.Core.Utils;
 using Talroza.SpriteAlphaMask.Core.Components;
-using Talroza.SpriteAlphaMask.Core.Rendering;
 
 namespace Talroza.SpriteAlphaMask.Core.Model
 {

@@ -1,5 +1,4 @@
 using Sirenix.OdinInspector;
-using Sirenix.Serialization;
 using System;
 using Unity.VisualScripting;
 using UnityEngine;

@@ -9,7 +9,7 @@ namespace Unity.VisualScripting.Generated.Aot {
     /// with the operators and invoker types their bodies name. Every body is built only from
     /// default values, so it is there to be compiled rather than to compute a result.
     /// </summary>
-    [UnityEngine.Scripting.PreserveAttribute] public class AotStubs {
+    [UnityEngine.Scripting.PreserveAttribute] public partial class AotStubs {
         /// <summary>
         /// Inequality stub: the same shape as the equality stubs, but it keeps op_Inequality, which
         /// is a separate static method from op_Equality.

@@ -3,7 +3,6 @@ namespace Unity.VisualScripting.Generated.Aot
     using UnityEngine;
     using System;
     using Sirenix.OdinInspector;
-    using Sirenix.Serialization;
     using UnityEngine.Scripting;
 
 

@@ -8,7 +8,7 @@ namespace Unity.VisualScripting.Generated.Aot
 	/// since no code here calls them.
 	/// </summary>
 	[UnityEngine.Scripting.PreserveAttribute]
-	public class AotStubs
+	public partial class AotStubs
 	{
 		/// <summary>
 		/// The name carries a component type, but the == it references is the operator declared on

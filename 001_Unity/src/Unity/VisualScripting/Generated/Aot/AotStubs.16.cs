@@ -2,7 +2,6 @@ using System;
 using System.Reflection;
 using UnityEngine;
 using UnityEngine.Scripting;
-using UnityEngine.Networking;
 using UnityEngine.Serialization;
 using UnityEngine.EventSystems;
 using UnityEngine.Rendering;

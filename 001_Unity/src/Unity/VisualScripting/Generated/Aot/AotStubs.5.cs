@@ -9,7 +9,7 @@ namespace Unity.VisualScripting.Generated.Aot
     /// them through reflection.
     /// </summary>
     [UnityEngine.Scripting.PreserveAttribute]
-    public class AotStubs
+    public partial class AotStubs
     {
         /// <summary>
         /// Keeps the bool conversion of UnityEngine.Object for graphs that test a PincetteUseState

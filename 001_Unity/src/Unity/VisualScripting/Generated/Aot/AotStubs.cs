@@ -11,7 +11,7 @@ namespace Unity.VisualScripting.Generated.Aot
 	/// through reflection.
 	/// </summary>
 	[Preserve]
-	public class AotStubs
+	public partial class AotStubs
 	{
 		/// <summary>
 		/// Preserve on each method keeps the stub itself from being stripped. Without it the

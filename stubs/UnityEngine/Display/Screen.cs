@@ -1,0 +1,10 @@
+// Stand-in for UnityEngine.Screen: the size of the window the game runs in.
+namespace UnityEngine
+{
+    public static class Screen
+    {
+        public static int width { get; internal set; } = 1920;
+
+        public static int height { get; internal set; } = 1080;
+    }
+}

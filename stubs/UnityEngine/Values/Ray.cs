@@ -1,0 +1,42 @@
+// Stand-in for UnityEngine.Ray: an origin and a normalized direction.
+using System;
+using System.Globalization;
+
+namespace UnityEngine
+{
+    [Serializable]
+    public struct Ray
+    {
+        private Vector3 m_Origin;
+        private Vector3 m_Direction;
+
+        public Ray(Vector3 origin, Vector3 direction)
+        {
+            m_Origin = origin;
+            m_Direction = direction.normalized;
+        }
+
+        public Vector3 origin
+        {
+            get => m_Origin;
+            set => m_Origin = value;
+        }
+
+        public Vector3 direction
+        {
+            get => m_Direction;
+            set => m_Direction = value.normalized;
+        }
+
+        public Vector3 GetPoint(float distance)
+        {
+            return m_Origin + m_Direction * distance;
+        }
+
+        public override string ToString()
+        {
+            return "Origin: " + m_Origin.ToString("F2", CultureInfo.InvariantCulture) + ", Dir: "
+                + m_Direction.ToString("F2", CultureInfo.InvariantCulture);
+        }
+    }
+}
