@@ -153,12 +153,12 @@ public class AutoScroll : MonoBehaviour
         };
     }
     
-    public void SetTopGameObjects(GameObject[] gameObjects)
+    public void SetTopGameObjects(params GameObject[] gameObjects)
     {
         topGameObjects = gameObjects;
     }
     
-    public void SetBottomGameObjects(GameObject[] gameObjects)
+    public void SetBottomGameObjects(params GameObject[] gameObjects)
     {
         bottomGameObjects = gameObjects;
     }

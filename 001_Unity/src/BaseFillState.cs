@@ -214,7 +214,7 @@ public class BaseFillState : ToolState
 
     private void StopPainting()
     {
-        Parent.FSM.ChangeState(State.Idle);
+        Parent.FSM.ChangeState(ToolStateName.Idle);
     }
 
     private void SetFollowCursor(RaycastHit hitInfo)
@@ -246,14 +246,14 @@ public class BaseFillState : ToolState
         // Another tool was picked, so this one drops straight to Unselected.
         if (tool != Parent)
         {
-            Parent.FSM.ChangeState(State.Unselected);
+            Parent.FSM.ChangeState(ToolStateName.Unselected);
         }
     }
 
     private void Deselected()
     {
         EventManager.TriggerEvent(EventName.OnToolDeselected);
-        Parent.FSM.ChangeState(State.Unselected);
+        Parent.FSM.ChangeState(ToolStateName.Unselected);
     }
 
     protected virtual void OnChildStart()

@@ -27,7 +27,7 @@ public class BrushHeadRotation : MonoBehaviour
     private float localLerpSpeed;
     void Start()
     {
-        usingIdx = (int)ToolState.Using;
+        usingIdx = (int)ToolStateName.Using;
         timer = checkInterval;
         rotatedObj = target.ToolVisualTrn;
         

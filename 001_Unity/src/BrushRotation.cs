@@ -27,7 +27,7 @@ public class BrushRotation : MonoBehaviour
     private const ToolType TOOL_TYPE = ToolType.Brush;
     void Start()
     {
-        usingIdx = (int)ToolState.Using;
+        usingIdx = (int)ToolStateName.Using;
         // Starting at checkInterval makes the first LateUpdate sample movement immediately.
         timer = checkInterval;
         rotatedObj = target.ToolVisualTrn;

@@ -41,8 +41,8 @@ public class ChangeLanguage : MonoBehaviour
         button.enabled = false;
         BlackScreen.Instance.Blink(
             duration: 1f,
-            delay: 0f,
-            onFadeInStarted: ChangeScene
+            interval: 0f,
+            onBlack: ChangeScene
         );
     }
 

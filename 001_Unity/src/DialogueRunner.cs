@@ -1,4 +1,3 @@
-using InHouse.UILibrary.Runtime.Extension;
 using Localization;
 using UnityEngine;
 using System;

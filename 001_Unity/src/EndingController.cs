@@ -124,7 +124,7 @@ public class EndingController : MonoBehaviour
         yield return new WaitForSeconds(blackDuration);
         Credit.SetIsEndingCredit(true);
         MySceneManager.Instance.ChangeScene(SceneType.CreditScene);
-        BlackScreen.Instance.Fade(0);
+        BlackScreen.Instance.Fade(0f, 0f);
     }
     
     /// <summary>

@@ -32,7 +32,7 @@ public class Matryoshka : AntiqueBase
 
         for (int i = 1; i < meshList.Count; i++)
         {
-            if (i >= meshList.Count) break;
+            if (i >= this.meshList.Count) break;
             
             var meshList = this.meshList[i].MeshRenderers;
             foreach (var mesh in meshList)
@@ -87,7 +87,7 @@ public class Matryoshka : AntiqueBase
 
     void ActiveNextMatryoshka(int i)
     {
-        if (i + 1 >= meshList.Count) return;
+        if (i + 1 >= this.meshList.Count) return;
         
         var meshList = this.meshList[i + 1].MeshRenderers;
         foreach (var mesh in meshList)

@@ -115,7 +115,7 @@ public class MoveObject : MonoBehaviour
 
         if (moving)
         {
-            Vector3 delta = MonoSingleton<InputManager>.Instance.MousePosition - prevPoint;
+            Vector3 delta = (Vector2)MonoSingleton<InputManager>.Instance.MousePosition - prevPoint;
             prevPoint = MonoSingleton<InputManager>.Instance.MousePosition;
             
             // Distance is summed over 0.1 s windows; a window with any motion raises

@@ -75,7 +75,7 @@ public class PartZoomKnob : MonoBehaviour
     {
         this.curState = state;
         // The Front view disables this knob: outline off and grab cursor dropped while hovering.
-        if (state == CheckPartDirection.CameraInteractionState.Front)
+        if (state == CheckPartDirection.CameraInteractionState.Forward)
         {
             this.outline.enabled = false;
             if (this.mouseEnter)
@@ -112,7 +112,7 @@ public class PartZoomKnob : MonoBehaviour
     /// </summary>
     private void AddGrabCursor()
     {
-        if (this.curState != CheckPartDirection.CameraInteractionState.Front)
+        if (this.curState != CheckPartDirection.CameraInteractionState.Forward)
         {
             if (this.grabCursorEnabled == false)
             {

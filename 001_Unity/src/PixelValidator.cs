@@ -3,7 +3,9 @@ using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
 using Unity.VisualScripting;
+#if UNITY_EDITOR
 using UnityEditor;
+#endif
 using UnityEngine;
 
 // 텍스쳐 좌표 -> pixel 촘~초 -> 해당 픽셀 좌표 계산 -> Vert 들을 선형 보간 이후 영역 탐색

@@ -1,4 +1,3 @@
-using InputIcon;
 using Localization;
 using Steamworks;
 using Antique.Utils.Extensions;

@@ -1,4 +1,3 @@
-using EditorCools;
 using POP.Sound;
 using System;
 using UnityEngine;

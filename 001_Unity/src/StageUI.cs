@@ -2,7 +2,6 @@ using System;
 using DG.Tweening;
 using Febucci.TextAnimatorForUnity;
 using Febucci.UI.Core;
-using InHouse.UILibrary.Runtime.Extension;
 using Localization;
 using TMPro;
 using UnityEngine;

@@ -151,7 +151,7 @@ public class VMouse : MonoBehaviour
         
         // Puts the virtual mouse back where rotation began, and InputSystem.Update applies it
         // right away.
-        InputState.Change(virtualMouseInput.virtualMouse.position, prevPos);
+        UnityEngine.InputSystem.LowLevel.InputState.Change(virtualMouseInput.virtualMouse.position, prevPos);
 
         InputSystem.Update();
     }
@@ -221,7 +221,7 @@ public class VMouse : MonoBehaviour
                 cursorVisual.gameObject.SetActive(true);
                 Vector3 mousePos = ClampPosition(Input.mousePosition);
                 
-                InputState.Change(virtualMouseInput.virtualMouse.position, mousePos);
+                UnityEngine.InputSystem.LowLevel.InputState.Change(virtualMouseInput.virtualMouse.position, mousePos);
                 
                 InputSystem.Update();
                 
@@ -246,7 +246,7 @@ public class VMouse : MonoBehaviour
             // Keeps the virtual mouse within the screen bounds.
             Vector3 pos = ClampPosition(rectTransform.anchoredPosition);
             
-            InputState.Change(virtualMouseInput.virtualMouse.position, pos);
+            UnityEngine.InputSystem.LowLevel.InputState.Change(virtualMouseInput.virtualMouse.position, pos);
             
             return;
         }
@@ -273,7 +273,7 @@ public class VMouse : MonoBehaviour
         {
             Vector2 pos = new Vector2(Screen.width * 0.5f, Screen.height * 0.5f);
             
-            InputState.Change(virtualMouseInput.virtualMouse.position, pos);
+            UnityEngine.InputSystem.LowLevel.InputState.Change(virtualMouseInput.virtualMouse.position, pos);
             
             InputSystem.Update();
             

@@ -53,7 +53,7 @@ public class ZoomKnobRotation : MonoBehaviour
     private void LateUpdate()
     {
         // With the cap on or in the Front view no input is read and any drag stays as it is.
-        if (this.cap.IsTriggered || this.camState == CheckPartDirection.CameraInteractionState.Front) return;
+        if (this.cap.IsTriggered || this.camState == CheckPartDirection.CameraInteractionState.Forward) return;
 
         // At a lens end the drag is cancelled every frame and onRotationEnd fires each frame while
         // Reached holds.

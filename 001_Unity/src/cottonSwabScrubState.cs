@@ -96,12 +96,12 @@ public class CottonSwabScrubState : BaseFillState
             if (!flipped)
             {
                 flipped = true;
-                Parent.FSM.ChangeState(ToolState.ScrubFrontToBack);
+                Parent.FSM.ChangeState(ToolStateName.ScrubFrontToBack);
             }
             else
             {
                 flipped = false;
-                Parent.FSM.ChangeState(ToolState.ScrubBackToFront);
+                Parent.FSM.ChangeState(ToolStateName.ScrubBackToFront);
                 ResetDirt();
             }
 

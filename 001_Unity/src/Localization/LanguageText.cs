@@ -23,7 +23,7 @@ namespace Localization
 
         public string GetTextWithLang(LanguageType language)
         {
-            if (language == LanguageType.KOR) // Key is Korean Text
+            if (language == LanguageType.KoKR) // Key is Korean Text
                 return Key;
 
             var index = ((int)language);

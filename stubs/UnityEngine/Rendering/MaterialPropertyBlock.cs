@@ -1,33 +1,48 @@
-// Stand-in for UnityEngine.MaterialPropertyBlock: keeps the values set on it.
-using System.Collections.Generic;
-
+// Stand-in for UnityEngine.MaterialPropertyBlock: per-renderer property values that are kept.
 namespace UnityEngine
 {
-    public class MaterialPropertyBlock
+    public sealed class MaterialPropertyBlock
     {
-        private readonly Dictionary<string, object> values = new Dictionary<string, object>();
+        internal readonly PropertySheet properties = new PropertySheet();
+
+        public void SetFloat(string name, float value)
+        {
+            properties.floats[Shader.PropertyToID(name)] = value;
+        }
+
+        public float GetFloat(string name)
+        {
+            return properties.GetFloat(Shader.PropertyToID(name));
+        }
+
+        public void SetColor(string name, Color value)
+        {
+            properties.vectors[Shader.PropertyToID(name)] = value;
+        }
+
+        public Color GetColor(string name)
+        {
+            return properties.GetVector(Shader.PropertyToID(name));
+        }
+
+        public void SetVector(string name, Vector4 value)
+        {
+            properties.vectors[Shader.PropertyToID(name)] = value;
+        }
+
+        public Vector4 GetVector(string name)
+        {
+            return properties.GetVector(Shader.PropertyToID(name));
+        }
 
         public void SetTexture(string name, Texture value)
         {
-            values[name] = value;
+            properties.textures[Shader.PropertyToID(name)] = value;
         }
 
         public Texture GetTexture(string name)
         {
-            object value;
-            return values.TryGetValue(name, out value) ? value as Texture : null;
-        }
-
-        public void Clear()
-        {
-            values.Clear();
-        }
-
-        internal void CopyFrom(MaterialPropertyBlock other)
-        {
-            values.Clear();
-            foreach (KeyValuePair<string, object> pair in other.values)
-                values[pair.Key] = pair.Value;
+            return properties.GetTexture(Shader.PropertyToID(name));
         }
     }
 }

@@ -1,111 +1,95 @@
-// Stand-in for UnityEngine.Texture, Texture2D and RenderTexture: sizes and real pixels.
+// Stand-in for UnityEngine.Texture: size, filter and wrap modes, and the sampling that Blit uses.
+using System;
+
 namespace UnityEngine
 {
-    public enum TextureFormat
+    public enum FilterMode
     {
-        Alpha8 = 1,
-        RGB24 = 3,
-        RGBA32 = 4,
-        ARGB32 = 5,
-        RGBAFloat = 20
+        Point = 0,
+        Bilinear = 1,
+        Trilinear = 2
     }
 
-    public enum RenderTextureFormat
+    public enum TextureWrapMode
     {
-        ARGB32 = 0,
-        Default = 7,
-        ARGBFloat = 11
+        Repeat = 0,
+        Clamp = 1,
+        Mirror = 2,
+        MirrorOnce = 3
     }
 
     public abstract class Texture : Object
     {
-        protected Color[] pixels;
+        internal int texWidth;
+        internal int texHeight;
 
-        public int width { get; protected set; }
-
-        public int height { get; protected set; }
-
-        protected void Allocate(int w, int h)
+        public virtual int width
         {
-            width = w;
-            height = h;
-            pixels = new Color[w * h];
-        }
-    }
-
-    public class Texture2D : Texture
-    {
-        private static Texture2D white;
-
-        public Texture2D(int width, int height)
-        {
-            Allocate(width, height);
+            get { return texWidth; }
+            set { throw new NotImplementedException("The width of a " + GetType().Name + " cannot be set."); }
         }
 
-        public Texture2D(int width, int height, TextureFormat format, bool mipChain) : this(width, height)
+        public virtual int height
         {
+            get { return texHeight; }
+            set { throw new NotImplementedException("The height of a " + GetType().Name + " cannot be set."); }
         }
 
-        public static Texture2D whiteTexture
+        public FilterMode filterMode { get; set; } = FilterMode.Bilinear;
+
+        public TextureWrapMode wrapMode { get; set; }
+
+        // The colour of an in-range texel.
+        internal abstract Color Texel(int x, int y);
+
+        // Reads a texel, wrapping or clamping out-of-range coordinates by the wrap mode.
+        internal Color WrappedTexel(int x, int y)
         {
-            get
+            return Texel(Wrap(x, texWidth), Wrap(y, texHeight));
+        }
+
+        // Samples at normalized coordinates the way a shader does: nearest for Point, else bilinear between texel centres.
+        internal Color Sample(float u, float v)
+        {
+            if (texWidth == 0 || texHeight == 0)
             {
-                if (white == null)
-                {
-                    white = new Texture2D(4, 4);
-                    white.name = "UnityWhite";
-                    for (int i = 0; i < white.pixels.Length; i++)
-                        white.pixels[i] = Color.white;
-                }
-                return white;
+                return Color.clear;
             }
+            float x = u * texWidth;
+            float y = v * texHeight;
+            if (filterMode == FilterMode.Point)
+            {
+                return WrappedTexel((int)Math.Floor(x), (int)Math.Floor(y));
+            }
+            x -= 0.5f;
+            y -= 0.5f;
+            int x0 = (int)Math.Floor(x);
+            int y0 = (int)Math.Floor(y);
+            float fx = x - x0;
+            float fy = y - y0;
+            Color bottom = Color.LerpUnclamped(WrappedTexel(x0, y0), WrappedTexel(x0 + 1, y0), fx);
+            Color top = Color.LerpUnclamped(WrappedTexel(x0, y0 + 1), WrappedTexel(x0 + 1, y0 + 1), fx);
+            return Color.LerpUnclamped(bottom, top, fy);
         }
 
-        public Color GetPixel(int x, int y)
+        internal int Wrap(int c, int size)
         {
-            return pixels[Mathf.Clamp(y, 0, height - 1) * width + Mathf.Clamp(x, 0, width - 1)];
-        }
-
-        public void SetPixel(int x, int y, Color color)
-        {
-            if (x >= 0 && y >= 0 && x < width && y < height)
-                pixels[y * width + x] = color;
-        }
-
-        public void Apply()
-        {
-        }
-    }
-
-    public class RenderTexture : Texture
-    {
-        private bool created;
-
-        public static RenderTexture active;
-
-        public RenderTexture(int width, int height, int depth)
-        {
-            Allocate(width, height);
-        }
-
-        public RenderTexture(int width, int height, int depth, RenderTextureFormat format) : this(width, height, depth)
-        {
-        }
-
-        public bool Create()
-        {
-            created = true;
-            return true;
-        }
-
-        public bool IsCreated()
-        {
-            return created;
-        }
-
-        public void Release()
-        {
-            created = false;
+            if (c >= 0 && c < size)
+            {
+                return c;
+            }
+            switch (wrapMode)
+            {
+                case TextureWrapMode.Repeat:
+                    return ((c % size) + size) % size;
+                case TextureWrapMode.Mirror:
+                    int m = ((c % (2 * size)) + 2 * size) % (2 * size);
+                    return m < size ? m : 2 * size - 1 - m;
+                case TextureWrapMode.MirrorOnce:
+                    return Math.Min(c < 0 ? -c - 1 : c, size - 1);
+                default:
+                    return c < 0 ? 0 : size - 1;
+            }
         }
     }
 }

@@ -1,11 +1,11 @@
-// Stand-in for UnityEngine.UI.Button: raises onClick when pressed.
+// Stand-in for UnityEngine.UI.Button: a left click or submit on an active, interactable button raises onClick.
 using System;
 using UnityEngine.Events;
 using UnityEngine.EventSystems;
 
 namespace UnityEngine.UI
 {
-    public class Button : UIBehaviour
+    public class Button : Selectable, IPointerClickHandler, ISubmitHandler
     {
         [Serializable]
         public class ButtonClickedEvent : UnityEvent
@@ -19,6 +19,29 @@ namespace UnityEngine.UI
         {
             get { return m_OnClick; }
             set { m_OnClick = value; }
+        }
+
+        private void Press()
+        {
+            if (!IsActive() || !IsInteractable())
+            {
+                return;
+            }
+            m_OnClick.Invoke();
+        }
+
+        public virtual void OnPointerClick(PointerEventData eventData)
+        {
+            if (eventData.button != PointerEventData.InputButton.Left)
+            {
+                return;
+            }
+            Press();
+        }
+
+        public virtual void OnSubmit(BaseEventData eventData)
+        {
+            Press();
         }
     }
 }

@@ -1,0 +1,9 @@
+namespace InHouse.UILibrary.Runtime.ABC
+{
+    public enum ABCType
+    {
+        A,
+        B,
+        C
+    }
+}

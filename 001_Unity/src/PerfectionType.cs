@@ -1,0 +1,8 @@
+/// <summary>
+/// What the completion check counts.
+/// </summary>
+public enum PerfectionType
+{
+    Dirt,
+    Barnacle
+}

@@ -1,0 +1,10 @@
+/// <summary>
+/// A colour channel of a texture.
+/// </summary>
+public enum TextureChannel
+{
+    R,
+    G,
+    B,
+    A
+}

@@ -1,0 +1,10 @@
+/// <summary>
+/// Pointer events on a tool, raised on its LocalEvent as ints by ToolMouseDetector.
+/// </summary>
+public enum ToolEvent
+{
+    MouseEnter,
+    MouseOverlap,
+    MouseExit,
+    Clicked
+}

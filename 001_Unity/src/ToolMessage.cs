@@ -1,0 +1,7 @@
+/// <summary>
+/// Messages on a tool's LocalEvent.
+/// </summary>
+public enum ToolMessage
+{
+    OnSkipDone
+}

@@ -1,0 +1,73 @@
+using System.Collections.Generic;
+
+/// <summary>
+/// The stack of open UI panels. Back and Escape close the top one; a null entry stands for a
+/// modal control such as an open dropdown, which closes itself.
+/// </summary>
+public class UIManager : MonoSingleton<UIManager>
+{
+    private readonly Stack<UIPanel> panels = new Stack<UIPanel>();
+
+    public bool PanelEmpty => panels.Count == 0;
+
+    public override void Init()
+    {
+        MonoSingleton<InputManager>.Instance.StartListen(KeyActionType.Back, OnBackInput);
+        MonoSingleton<InputManager>.Instance.StartListen(KeyActionType.Escape, OnBackInput);
+    }
+
+    public bool IsStackEmpty()
+    {
+        return panels.Count == 0;
+    }
+
+    public void Push(UIPanel panel)
+    {
+        panels.Push(panel);
+        if (panels.Count == 1)
+        {
+            EventManager.TriggerEvent(EventName.OnUIActive);
+        }
+    }
+
+    public void Pop()
+    {
+        if (panels.Count == 0)
+        {
+            return;
+        }
+
+        UIPanel panel = panels.Pop();
+        if (panel != null)
+        {
+            panel.InactiveWindow();
+        }
+
+        if (panels.Count == 0)
+        {
+            EventManager.TriggerEvent(EventName.OnUIInActive);
+        }
+    }
+
+    public void PopAll()
+    {
+        while (panels.Count > 0)
+        {
+            Pop();
+        }
+    }
+
+    private void OnBackInput(InputState state)
+    {
+        if (state == InputState.Up)
+        {
+            Pop();
+        }
+    }
+
+    private void OnDestroy()
+    {
+        MonoSingleton<InputManager>.Instance?.StopListen(KeyActionType.Back, OnBackInput);
+        MonoSingleton<InputManager>.Instance?.StopListen(KeyActionType.Escape, OnBackInput);
+    }
+}

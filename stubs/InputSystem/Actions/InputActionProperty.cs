@@ -1,0 +1,86 @@
+// Stand-in for UnityEngine.InputSystem.InputActionProperty and InputActionReference: an action held by a component, either its own or a reference to an asset's.
+using System;
+
+namespace UnityEngine.InputSystem
+{
+    [Serializable]
+    public struct InputActionProperty
+    {
+        [SerializeField] private bool m_UseReference;
+        [SerializeField] private InputAction m_Action;
+        [SerializeField] private InputActionReference m_Reference;
+
+        public InputActionProperty(InputAction action)
+        {
+            m_UseReference = false;
+            m_Action = action;
+            m_Reference = null;
+        }
+
+        public InputActionProperty(InputActionReference reference)
+        {
+            m_UseReference = true;
+            m_Action = null;
+            m_Reference = reference;
+        }
+
+        public InputAction action
+        {
+            get { return m_UseReference ? (m_Reference != null ? m_Reference.action : null) : m_Action; }
+        }
+
+        public InputActionReference reference
+        {
+            get { return m_UseReference ? m_Reference : null; }
+        }
+    }
+
+    public class InputActionReference : ScriptableObject
+    {
+        [SerializeField] private InputActionAsset m_Asset;
+        [SerializeField] private string m_ActionId;
+        [NonSerialized] private InputAction m_Action;
+
+        public InputActionAsset asset
+        {
+            get { return m_Asset; }
+        }
+
+        public InputAction action
+        {
+            get
+            {
+                if (m_Action == null && m_Asset != null && !string.IsNullOrEmpty(m_ActionId))
+                {
+                    m_Action = m_Asset.FindAction(m_ActionId);
+                }
+                return m_Action;
+            }
+        }
+
+        public static InputActionReference Create(InputAction action)
+        {
+            InputActionReference reference = CreateInstance<InputActionReference>();
+            reference.Set(action);
+            return reference;
+        }
+
+        public void Set(InputAction action)
+        {
+            m_Action = action;
+            m_Asset = action != null && action.actionMap != null ? action.actionMap.asset : null;
+            m_ActionId = action != null ? action.id.ToString() : null;
+            name = action != null ? action.ToString() : string.Empty;
+        }
+
+        public static implicit operator InputAction(InputActionReference reference)
+        {
+            return reference != null ? reference.action : null;
+        }
+
+        public override string ToString()
+        {
+            return action != null ? action.ToString() : base.ToString();
+        }
+    }
+}

@@ -1,0 +1,18 @@
+// Stand-in for Unity.Collections.Allocator and NativeArrayOptions: how native memory is allocated (all managed here).
+namespace Unity.Collections
+{
+    public enum Allocator
+    {
+        Invalid = 0,
+        None = 1,
+        Temp = 2,
+        TempJob = 3,
+        Persistent = 4
+    }
+
+    public enum NativeArrayOptions
+    {
+        UninitializedMemory = 0,
+        ClearMemory = 1
+    }
+}
