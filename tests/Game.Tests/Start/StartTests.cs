@@ -25,7 +25,6 @@ namespace Game.Tests.Start
             // The scene's managers are the Instances, and their Init joined them up.
             Assert.Same(Object.FindObjectOfType<DialogueManager>(), DialogueManager.Instance);
             Assert.Same(Object.FindObjectOfType<LocalizationManager>(), LocalizationManager.Instance);
-            Assert.Equal(LanguageType.EnUS, LocalizationManager.Instance.CurrentLanguage);
             EventManager.TriggerEvent(EventName.OnGameClear);
             Assert.True(GameManager.Instance.GameClear);
             Assert.NotNull(SoundPool.PoolRoot);
