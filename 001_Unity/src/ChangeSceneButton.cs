@@ -25,7 +25,8 @@ public class ChangeSceneButton : MonoBehaviour
     {
         if (blackScreenBlink)
         {
-            // The scene changes in the blink's onBlack, while the screen is black.
+            // The scene changes in the blink's onComplete, after the screen has faded back in, not
+            // while it is black.
             BlackScreen.Instance.Blink(duration, 0.1f, () =>
             {
                 MonoSingleton<MySceneManager>.Instance.ChangeScene(sceneType);
