@@ -211,7 +211,7 @@ public class AntiqueMesh : MonoBehaviour
         // files under the data path.
         Texture2D newTex = ClearTexUtils.GetClearTexture(targetRT);
         string antiqueName = GameManager.Instance.SelectedAntique.antiqueName.ToString();
-        ClearTexUtils.SaveClearProcessedTex(newTex, null, antiqueName, gameObject.name);
+        ClearTexUtils.SaveClearProcessedTex(newTex, ClearTexUtils.GetProcessTexture(newTex), antiqueName, gameObject.name);
     }
 
     public void SaveRT()

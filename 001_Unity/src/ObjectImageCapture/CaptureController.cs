@@ -58,6 +58,7 @@ namespace ObjectImageCapture
         /// <summary>
         /// All sets are hidden first so that only the current set is visible to the camera.
         /// </summary>
+        [ContextMenu("Capture All")]
         private void CaptureAll()
         {
             if (computeShaderController == null)
@@ -135,6 +136,8 @@ namespace ObjectImageCapture
             {
                 // Initiate clean mesh
                 computeShaderController.InitiateAntiqueMesh(mesh);
+                // With no antique in play CSBucket fills the mesh last bound, so bind this one.
+                computeShaderController.ChangeMeshRenderer(mesh);
                 computeShaderController.CSBucket(Color.clear);
             }
 
