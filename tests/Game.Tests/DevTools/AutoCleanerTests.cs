@@ -25,8 +25,9 @@ namespace Game.Tests.DevTools
                 brushDirtLayerStrength = 1f,
                 brushSmudgeLayerStrength = 1f
             };
-            DevStage.Inactive<AutoCleaner>("Auto Cleaner").With("antiqueLayer", (LayerMask)LayerMask.GetMask("Antique"))
-                .With("brushData", brush).With("wCount", 20).With("hCount", 20).gameObject.SetActive(true);
+            var cleaner = DevStage.Inactive<AutoCleaner>("Auto Cleaner").With("antiqueLayer", (LayerMask)LayerMask.GetMask("Antique"))
+                .With("brushData", brush).With("wCount", 20).With("hCount", 20);
+            cleaner.gameObject.SetActive(true);
             Engine.Frames(3);
             var initial = DevStage.Pixels(stage.Mesh.TargetRT);
             Assert.All(initial, p => Assert.Equal((255, 255), (p.r, p.g)));
@@ -41,7 +42,7 @@ namespace Game.Tests.DevTools
             // Saved now, the clear texture marks every pixel cleaned (red and green 1, blue the
             // inverted mask blue) but the three corner pixels; the processed one shrinks that by a
             // pixel and fades its edge in over three.
-            GameObject.FindObjectOfType<AutoCleaner>().SaveClearTex();
+            cleaner.SaveClearTex();
             string folder = Path.Combine(Application.dataPath, "Textures", "CleanedTexture", "Telephone");
             var clear = Png.Open(Path.Combine(folder, "Telephone_Body_ClearTex.png"));
             var processed = Png.Open(Path.Combine(folder, "Telephone_Body_ClearTex_Processed.png"));
@@ -58,6 +59,7 @@ namespace Game.Tests.DevTools
             Keyboard.current.Press(Key.V);
             Engine.Frame();
             Assert.All(DevStage.Pixels(stage.Mesh.TargetRT), p => Assert.Equal((255, 255), (p.r, p.g)));
+            EventManager<float>.StopListening(EventName.OnCompletionChanged, completion.Add);
             Assert.Empty(Host.Problems);
         }
 

@@ -15,11 +15,12 @@ namespace Game.Tests.DevTools
         {
             Host.Boot();
             var events = new List<string>();
-            Application.logMessageReceived += (message, stack, type) =>
+            Application.LogCallback onLog = (message, stack, type) =>
             {
                 if (message.StartsWith("GameAnalytics error event (Debug): "))
                     events.Add(message);
             };
+            Application.logMessageReceived += onLog;
 
             // The report panel as the scene holds it: inactive until opened.
             var root = new GameObject("BugReport");
@@ -75,6 +76,7 @@ namespace Game.Tests.DevTools
             Engine.RunSeconds(2.1f);
             Assert.True(copyLabel.activeSelf);
             Assert.Equal(2, events.Count);
+            Application.logMessageReceived -= onLog;
             Assert.Empty(Host.Problems);
         }
 
