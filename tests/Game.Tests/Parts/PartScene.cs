@@ -2,6 +2,7 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.Reflection;
+using POP.Sound;
 using UnityEngine;
 using UnityEngine.Events;
 using UnityEngine.EventSystems;
@@ -102,6 +103,23 @@ namespace Game.Tests.Parts
             foreach (var (name, length) in clips)
                 StandInAnimation.AddClip(animation, StandInAnimation.CreateClip(name, length));
             return animation;
+        }
+
+        /// <summary>
+        /// The boot scene's AudioManager with its mixer, set up as StartWithIt does.
+        /// </summary>
+        public static UnityEngine.Audio.AudioMixer Audio()
+        {
+            var mixer = StandInAudio.CreateMixer("Master", new[] { "Master" }, new[] { "Default" });
+            new GameObject("AudioManager").AddComponent<AudioManager>().With("masterMixer", mixer).Init();
+            return mixer;
+        }
+
+        public static AudioEvent Sound(string name, float length)
+        {
+            var sound = ScriptableObject.CreateInstance<AudioEvent>();
+            sound.Elements.Add(new AudioElement().With("clip", StandInAudio.CreateClip(name, length)));
+            return sound;
         }
 
         public void Start()
