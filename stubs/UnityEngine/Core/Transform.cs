@@ -331,7 +331,14 @@ namespace UnityEngine
             Quaternion worldRotation = rotation;
             Vector3 worldScale = lossyScale;
             bool wasLive = ownerObject.IsLive;
+            GameObject oldRoot = root.ownerObject;
             AttachRaw(p);
+            if (p == null)
+            {
+                // As in Unity, an object taken out of its parent stays in the scene it was in.
+                ownerObject.dontDestroyOnLoad = oldRoot.dontDestroyOnLoad;
+                ownerObject.sceneHandle = oldRoot.sceneHandle;
+            }
             if (worldPositionStays)
             {
                 if (p != null)
