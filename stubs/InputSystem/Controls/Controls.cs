@@ -240,16 +240,16 @@ namespace UnityEngine.InputSystem.Controls
         }
     }
 
-    // A motion that accumulates during a frame and returns to zero at the next frame (mouse delta, scroll).
+    // A motion that accumulates during a frame and returns to zero at the next frame (mouse delta, scroll); its directions are axes, not buttons.
     public class DeltaControl : Vector2Control
     {
-        public ButtonControl up { get; internal set; }
+        public AxisControl up { get; internal set; }
 
-        public ButtonControl down { get; internal set; }
+        public AxisControl down { get; internal set; }
 
-        public ButtonControl left { get; internal set; }
+        public AxisControl left { get; internal set; }
 
-        public ButtonControl right { get; internal set; }
+        public AxisControl right { get; internal set; }
 
         public DeltaControl()
         {
@@ -261,10 +261,10 @@ namespace UnityEngine.InputSystem.Controls
             base.BuildChildren();
             m_Device.ResetEachFrame(x);
             m_Device.ResetEachFrame(y);
-            up = AddDirection("up", "Up", s => Mathf.Max(0f, y.ReadFrom(s)));
-            down = AddDirection("down", "Down", s => Mathf.Max(0f, -y.ReadFrom(s)));
-            left = AddDirection("left", "Left", s => Mathf.Max(0f, -x.ReadFrom(s)));
-            right = AddDirection("right", "Right", s => Mathf.Max(0f, x.ReadFrom(s)));
+            up = m_Device.AddControl<AxisControl>(this, "up", "Up", null, s => Mathf.Max(0f, y.ReadFrom(s)));
+            down = m_Device.AddControl<AxisControl>(this, "down", "Down", null, s => Mathf.Max(0f, -y.ReadFrom(s)));
+            left = m_Device.AddControl<AxisControl>(this, "left", "Left", null, s => Mathf.Max(0f, -x.ReadFrom(s)));
+            right = m_Device.AddControl<AxisControl>(this, "right", "Right", null, s => Mathf.Max(0f, x.ReadFrom(s)));
         }
     }
 }
