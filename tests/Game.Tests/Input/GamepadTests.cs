@@ -13,7 +13,7 @@ namespace Game.Tests.Input
     public class GamepadTests
     {
         [Fact]
-        public void StickMovesTheVirtualCursorAtTheSensitivitySetBySlider()
+        public void OptionsSetTheStickCursorSpeedAndWhetherTheGamepadVibrates()
         {
             Host.Boot();
             Gamepad pad = InputSystem.AddDevice<Gamepad>();
@@ -43,6 +43,19 @@ namespace Game.Tests.Input
             Assert.Equal(1100f, SaveSystem.CurSaveData.OptionData.GamePadCursorSpeed);
             Assert.InRange(InputManager.Instance.MousePosition.x - start, 540f, 560f);
             Assert.Equal(cursor.anchoredPosition.x, VMouse.Position.x, 1f);
+
+            // The vibration switch's click turns the option off, then on again.
+            var vibration = InputScene.Add<VibrationToggle>("Vibration", null,
+                "switchToggle", new GameObject("Switch").AddComponent<InHouse.UILibrary.Runtime.OnOff.OnOffGameObject>());
+            Engine.Frame();
+            vibration.Toggle();
+            InputManager.Instance.Vibrate(0.25f, 0.35f, 0.2f);
+            Assert.Equal(0f, pad.StandInLowFrequencyMotorSpeed);
+            vibration.Toggle();
+            InputManager.Instance.Vibrate(0.25f, 0.35f, 0.2f);
+            Assert.Equal(0.35f, pad.StandInHighFrequencyMotorSpeed);
+            Engine.RunSeconds(0.25f);
+            Assert.Equal(0f, pad.StandInHighFrequencyMotorSpeed);
             Assert.Empty(Host.Problems);
         }
 
