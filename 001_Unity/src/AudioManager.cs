@@ -45,12 +45,6 @@ public class AudioManager : SerializedMonoSingleton<AudioManager>
 
     public IReadOnlyDictionary<int, AudioMixerGroup> ReadableDictionary => mixerGroups;
 
-    /// <summary>
-    /// The latest plays, oldest first. Prevented counts the plays of the same max-count group
-    /// refused while this was the group's latest play.
-    /// </summary>
-    public IReadOnlyList<AudioPlayEvent> PlayEvents => playEvents;
-
     public override void Init()
     {
         SoundPool.CreatePool();
@@ -114,7 +108,7 @@ public class AudioManager : SerializedMonoSingleton<AudioManager>
 
     /// <summary>
     /// True when the event's group has already started maxCountNum plays within the last
-    /// maxCountFrame seconds; the refusal is counted on the group's latest play.
+    /// maxCountFrame seconds.
     /// </summary>
     private bool IsOverMaxCount(AudioEvent audioEvent)
     {
@@ -132,27 +126,15 @@ public class AudioManager : SerializedMonoSingleton<AudioManager>
         MaxCountGroupKeyList.IdKey_Mixer key = maxCountGroupKeyList.KeyList[keyIndex];
 
         int count = 0;
-        int latest = -1;
-        for (int i = 0; i < playEvents.Count; i++)
+        foreach (AudioPlayEvent playEvent in playEvents)
         {
-            AudioPlayEvent playEvent = playEvents[i];
             if (playEvent.Event && playEvent.Event.MaxCountGroupKey.Id == groupId
                 && Time.time - playEvent.StartTime <= key.maxCountFrame)
             {
                 count++;
-                latest = i;
             }
         }
-
-        if (count < key.maxCountNum)
-        {
-            return false;
-        }
-
-        AudioPlayEvent prevented = playEvents[latest];
-        prevented.Prevented++;
-        playEvents[latest] = prevented;
-        return true;
+        return count >= key.maxCountNum;
     }
 
     /// <summary>

@@ -101,6 +101,8 @@ public class VolumeSlider : MonoBehaviour
 
             volumes.Add(volumePair);
         }
+
+        SaveSystem.Save();
     }
 
     private void LoadVolume()

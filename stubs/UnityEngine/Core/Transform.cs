@@ -331,7 +331,13 @@ namespace UnityEngine
             Quaternion worldRotation = rotation;
             Vector3 worldScale = lossyScale;
             bool wasLive = ownerObject.IsLive;
+            // As in Unity, an object taken out of its parent stays in that tree's scene (DontDestroyOnLoad too).
+            bool keptOnLoad = root.ownerObject.dontDestroyOnLoad;
             AttachRaw(p);
+            if (p == null)
+            {
+                ownerObject.dontDestroyOnLoad = keptOnLoad;
+            }
             if (worldPositionStays)
             {
                 if (p != null)
