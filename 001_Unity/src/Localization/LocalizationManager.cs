@@ -120,7 +120,7 @@ namespace Localization
 				foreach (Match match in paramRegex.Matches(value))
 				{
 					string[] param = match.Groups["param"].Value.Split(',').Select(x => x.Trim()).ToArray();
-					var noteVal = GetTextAsTargetLanguage(param.First(), targetLanguage);
+					var noteVal = GetTextAsTargetLanguage0(param.First(), targetLanguage);
 					if (2 <= param.Length)
 						noteVal = string.Format(noteVal, param.Skip(1).ToArray());
 

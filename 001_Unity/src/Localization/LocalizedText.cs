@@ -69,9 +69,13 @@ namespace Localization
             TMP.font = info.GetFont();
         }
 
+        /// <summary>
+        /// Until the manager has picked the language (its Start), there is nothing to show; its
+        /// OnLanguageChanged then localizes the text.
+        /// </summary>
         private void Localize()
         {
-            if (hasKey)
+            if (hasKey && LocalizationManager.Instance.CurrentLanguage != LanguageType.None)
             {
                 UpdateText(key, LocalizationManager.Instance.CurrentLanguage);
             }

@@ -4,8 +4,10 @@ using UnityEngine;
 namespace Localization
 {
     /// <summary>
-    /// Reads the translation tables: tab-separated rows under one header row, the Korean key in
-    /// the first column and one column per language after it, in LanguageType order.
+    /// Reads the translation tables: tab-separated rows under one header row, the key in the first
+    /// column and one column per language after it, in LanguageType order from KoKR. The Korean
+    /// text is the LanguageText's Key; its list holds the language columns, so a language's text
+    /// is at (int)language - 1.
     /// </summary>
     public static class TSVScriptParser
     {
@@ -25,7 +27,9 @@ namespace Localization
                     {
                         continue;
                     }
-                    translations[key] = LanguageText.By(key, new List<string>(cells));
+                    var texts = new List<string>(cells);
+                    texts.RemoveAt(0);
+                    translations[key] = LanguageText.By(texts.Count > 0 ? texts[0] : "", texts);
                 }
             }
 
