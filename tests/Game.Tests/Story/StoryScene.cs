@@ -1,8 +1,12 @@
 using System.Collections.Generic;
 using Localization;
 using TMPro;
+using Febucci.UI;
 using UnityEngine;
+using UnityEngine.Audio;
 using UnityEngine.Events;
+using UnityEngine.UI;
+using UnityStandIn;
 
 namespace Game.Tests.Story
 {
@@ -55,6 +59,97 @@ namespace Game.Tests.Story
         public static UnityEvent Event()
         {
             return new UnityEvent();
+        }
+    
+        public static Sprite Sprite(string name)
+        {
+            var sprite = UnityEngine.Sprite.Create(new Texture2D(4, 4), new Rect(0, 0, 4, 4), Vector2.zero);
+            sprite.name = name;
+            return sprite;
+        }
+
+        public static AudioMixer Audio()
+        {
+            var mixer = StandInAudio.CreateMixer("Master", new[] { "Master" }, new[] { "Default", "Letter" });
+            Woken<AudioManager>("Audio", a => a.With("masterMixer", mixer));
+            return mixer;
+        }
+
+        /// <summary>
+        /// The dialogue canvas of a scene: the manager and runner, the line view with its
+        /// typewriter, the characters Aunt and Me with their name cards, the box and the BGM effect.
+        /// </summary>
+        public sealed class DialogueUI
+        {
+            public DialogueManager Manager;
+            public CanvasGroup Canvas;
+            public TMP_Text Line;
+            public DialogueCharacter Aunt, Me;
+            public Transform Left, Right;
+            public NameCard LeftCard, RightCard;
+            public Image Box;
+            public Sprite Smile, LetterBox;
+        }
+
+        public static DialogueUI Dialogue(AudioMixer mixer)
+        {
+            var ui = new DialogueUI { Smile = Sprite("Smile"), LetterBox = Sprite("LetterBox") };
+            var commands = new GameObject("Commands").AddComponent<DialogueCommandController>();
+            var line = new GameObject("Line");
+            line.SetActive(false);
+            ui.Line = line.AddComponent<TextMeshProUGUI>();
+            line.AddComponent<TextAnimatorPlayer>();
+            line.AddComponent<LocalizedText>().HasKey = false;
+            line.SetActive(true);
+            var lineView = Woken<LineView>("LineView", v => v.With("dialogueText", ui.Line).With("typeWriteEffect", true)
+                .With("textAnimator", ui.Line.GetComponent<TextAnimatorPlayer>()).With("onStartLine", Event()).With("onCompleteLine", Event()));
+            new GameObject("NextArea").AddComponent<DialogueNextArea>();
+
+            ui.Canvas = Group("DialogueCanvas");
+            var go = new GameObject("Dialogue");
+            go.SetActive(false);
+            var runner = go.AddComponent<DialogueRunner>().With("lineView", lineView).With("commandCtrl", commands);
+            ui.Manager = go.AddComponent<DialogueManager>().With("cmdCtrl", commands).With("dialogueCanvas", ui.Canvas)
+                .With("blockCanvas", new GameObject("Block")).With("activeScenes", new List<SceneType>())
+                .With("dialogueVisualData", new List<DialogueManager.DialogueVisual>());
+            go.SetActive(true);
+
+            ui.Left = new GameObject("Left").transform;
+            ui.Right = new GameObject("Right").transform;
+            ui.Aunt = Character("Aunt", CharacterPos.Left, ui.Smile);
+            ui.Me = Character("Me", CharacterPos.Right, ui.Smile);
+            ui.LeftCard = Card("LeftCard");
+            ui.RightCard = Card("RightCard");
+            var next = Woken<DialogueNextButton>("Next", b => b.With("visual", new GameObject("Visual")).With("visualImage", new GameObject("NextImage").AddComponent<Image>()));
+            Woken<CharacterController>("Characters", c => c.With("runner", commands).With("characterList", new List<DialogueCharacter> { ui.Aunt, ui.Me })
+                .With("lPlace", ui.Left).With("rPlace", ui.Right).With("nameCard_l", ui.LeftCard).With("nameCard_r", ui.RightCard).With("nextButton", next));
+
+            ui.Box = new GameObject("Box").AddComponent<Image>();
+            var fonts = ScriptableObject.CreateInstance<LocalizationFontInfo>().With("list", new List<LocalizationFont>());
+            var letter = new DialogueBox.DialogueBoxPair { name = "Letter", data = (DialogueBox.DialogueBoxData)((object)default(DialogueBox.DialogueBoxData)).With("sprite", ui.LetterBox).With("fontInfo", fonts) };
+            Woken<DialogueBox>("DialogueBox", b => b.With("commandCtrl", commands).With("dialogueRunner", runner).With("image", ui.Box)
+                .With("dialogueLine", line.GetComponent<LocalizedText>()).With("dialogueBoxes", new List<DialogueBox.DialogueBoxPair> { letter }));
+            var snapshot = new DialogueBGMEffect.SnapshotGroup { snapshot = mixer.FindSnapshot("Letter") };
+            Woken<DialogueBGMEffect>("BGMEffect", b => b.With("commandCtrl", commands).With("snapshotGroups", new[] { snapshot }));
+            return ui;
+        }
+
+        private static DialogueCharacter Character(string name, CharacterPos pos, Sprite smile)
+        {
+            return Woken<DialogueCharacter>(name, c => c.With("name", name).With("position", pos).With("image", c.gameObject.AddComponent<Image>())
+                .With("emotionList", new List<DialogueCharacter.EmotionSprite> { new DialogueCharacter.EmotionSprite { emotion = EmotionType.Smile, sprite = smile } }));
+        }
+
+        private static NameCard Card(string name)
+        {
+            var text = Text(name + "Text");
+            text.gameObject.AddComponent<LocalizedText>();
+            return Woken<NameCard>(name, c =>
+            {
+                text.transform.SetParent(c.transform);
+                c.With("nameCard", c.gameObject.AddComponent<Image>()).With("nameText", text)
+                    .With("localized", text.GetComponent<LocalizedText>()).With("canvasGroup", c.gameObject.AddComponent<CanvasGroup>());
+            });
         }
     }
 }
