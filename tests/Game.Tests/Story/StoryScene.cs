@@ -151,5 +151,84 @@ namespace Game.Tests.Story
                     .With("localized", text.GetComponent<LocalizedText>()).With("canvasGroup", c.gameObject.AddComponent<CanvasGroup>());
             });
         }
+    
+        private static GameObject Child(GameObject parent, string name)
+        {
+            var child = new GameObject(name);
+            child.SetActive(false);
+            child.transform.SetParent(parent.transform);
+            child.SetActive(true);
+            return child;
+        }
+
+        public static readonly List<string> Scenes = new List<string>(System.Enum.GetNames(typeof(SceneType)));
+
+        public static BlackScreen BlackScreen()
+        {
+            var group = Group("Black");
+            return Woken<BlackScreen>("BlackScreen", b => b.With("blackScreen", group));
+        }
+
+        /// <summary>
+        /// The game data: stage i holds antiques[i] and is the only stage of chapter i + 1.
+        /// </summary>
+        public static GameDataSO GameData(params AntiqueType[] antiques)
+        {
+            var chapters = new Dictionary<ChapterData, List<StageDataSO>>();
+            for (int i = 0; i < antiques.Length; i++)
+            {
+                var antique = ScriptableObject.CreateInstance<AntiqueData>();
+                antique.antiqueName = antiques[i];
+                var stage = ScriptableObject.CreateInstance<StageDataSO>();
+                stage.name = antiques[i].ToString();
+                stage.antiqueData = antique;
+                chapters[new ChapterData(i + 1)] = new List<StageDataSO> { stage };
+            }
+            var data = ScriptableObject.CreateInstance<GameDataSO>();
+            data.stageDict = chapters;
+            return data;
+        }
+
+        /// <summary>
+        /// The managers StartWithIt sets up in the first scene.
+        /// </summary>
+        public static void Managers(GameDataSO data, params Diary[] diaries)
+        {
+            new GameObject("GameManager").AddComponent<GameManager>().With("gameData", data);
+            MonoSingleton<GameManager>.Instance.Init();
+            var datas = ScriptableObject.CreateInstance<DiaryDatas>().With("antiqueDiaries", new List<Diary>(diaries));
+            new GameObject("DiaryManager").AddComponent<DiaryManager>().With("diaryDatas", datas);
+            MonoSingleton<DiaryManager>.Instance.Init();
+        }
+
+        /// <summary>
+        /// A diary prefab: its pages, each with an animated page and a localized text, and the
+        /// complete button that moves itself onto the last page.
+        /// </summary>
+        public static Diary DiaryPrefab(string key, int pageCount)
+        {
+            var prefab = Engine.CreatePrefab(key);
+            var root = Child(prefab, "Root").AddComponent<Canvas>();
+            var controller = StandInAnimation.CreateController("Page", StandInAnimation.CreateClip("LeftIn", 0.5f), StandInAnimation.CreateClip("LeftOut", 0.5f));
+            var pages = new List<Page>();
+            for (int i = 0; i < pageCount; i++)
+            {
+                var page = Child(prefab, "Page").AddComponent<Page>();
+                var animator = page.gameObject.AddComponent<Animator>();
+                animator.runtimeAnimatorController = controller;
+                var text = Child(page.gameObject, "Text");
+                text.AddComponent<TextMeshProUGUI>();
+                page.With("animator", animator).With("texts", new[] { text.AddComponent<LocalizedText>() }).With("elementRoot", page.transform);
+                pages.Add(page);
+            }
+            var diary = prefab.AddComponent<Diary>().With("root", root).With("pages", pages).With("key", key);
+            prefab.AddComponent<DiaryPlayer>().With("diary", diary);
+
+            var button = Child(prefab, "CompleteButton");
+            var complete = button.AddComponent<DiaryCompleteButton>().With("localizedText", button.AddComponent<LocalizedText>())
+                .With("text", button.AddComponent<TextMeshProUGUI>()).With("raycastImage", Child(prefab, "Raycast").AddComponent<Image>())
+                .With("selectable", button.AddComponent<Button>());
+            return diary;
+        }
     }
 }
