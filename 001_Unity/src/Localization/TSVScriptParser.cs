@@ -15,7 +15,8 @@ namespace Localization
         {
             var translations = new SerializableDictionary<string, LanguageText>();
 
-            foreach (TextAsset asset in assets)
+            // A manager added from code (a singleton made on first use) has no tables.
+            foreach (TextAsset asset in assets ?? new List<TextAsset>())
             {
                 string[] rows = asset.text.Replace("\r", "").Split('\n');
                 // The first row names the columns.

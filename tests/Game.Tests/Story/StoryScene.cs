@@ -72,6 +72,7 @@ namespace Game.Tests.Story
         {
             var mixer = StandInAudio.CreateMixer("Master", new[] { "Master" }, new[] { "Default", "Letter" });
             Woken<AudioManager>("Audio", a => a.With("masterMixer", mixer));
+            SerializedMonoSingleton<AudioManager>.Instance.Init();
             return mixer;
         }
 
