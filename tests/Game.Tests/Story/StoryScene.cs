@@ -60,7 +60,7 @@ namespace Game.Tests.Story
         {
             return new UnityEvent();
         }
-    
+
         public static Sprite Sprite(string name)
         {
             var sprite = UnityEngine.Sprite.Create(new Texture2D(4, 4), new Rect(0, 0, 4, 4), Vector2.zero);
@@ -82,12 +82,11 @@ namespace Game.Tests.Story
         /// </summary>
         public sealed class DialogueUI
         {
-            public DialogueManager Manager;
             public CanvasGroup Canvas;
             public TMP_Text Line;
             public DialogueCharacter Aunt, Me;
-            public Transform Left, Right;
-            public NameCard LeftCard, RightCard;
+            public Transform Left;
+            public NameCard LeftCard;
             public Image Box;
             public Sprite Smile, LetterBox;
         }
@@ -110,20 +109,19 @@ namespace Game.Tests.Story
             var go = new GameObject("Dialogue");
             go.SetActive(false);
             var runner = go.AddComponent<DialogueRunner>().With("lineView", lineView).With("commandCtrl", commands);
-            ui.Manager = go.AddComponent<DialogueManager>().With("cmdCtrl", commands).With("dialogueCanvas", ui.Canvas)
+            go.AddComponent<DialogueManager>().With("cmdCtrl", commands).With("dialogueCanvas", ui.Canvas)
                 .With("blockCanvas", new GameObject("Block")).With("activeScenes", new List<SceneType>())
                 .With("dialogueVisualData", new List<DialogueManager.DialogueVisual>());
             go.SetActive(true);
 
             ui.Left = new GameObject("Left").transform;
-            ui.Right = new GameObject("Right").transform;
+
             ui.Aunt = Character("Aunt", CharacterPos.Left, ui.Smile);
             ui.Me = Character("Me", CharacterPos.Right, ui.Smile);
             ui.LeftCard = Card("LeftCard");
-            ui.RightCard = Card("RightCard");
             var next = Woken<DialogueNextButton>("Next", b => b.With("visual", new GameObject("Visual")).With("visualImage", new GameObject("NextImage").AddComponent<Image>()));
             Woken<CharacterController>("Characters", c => c.With("runner", commands).With("characterList", new List<DialogueCharacter> { ui.Aunt, ui.Me })
-                .With("lPlace", ui.Left).With("rPlace", ui.Right).With("nameCard_l", ui.LeftCard).With("nameCard_r", ui.RightCard).With("nextButton", next));
+                .With("lPlace", ui.Left).With("rPlace", new GameObject("Right").transform).With("nameCard_l", ui.LeftCard).With("nameCard_r", Card("RightCard")).With("nextButton", next));
 
             ui.Box = new GameObject("Box").AddComponent<Image>();
             var fonts = ScriptableObject.CreateInstance<LocalizationFontInfo>().With("list", new List<LocalizationFont>());
@@ -152,13 +150,11 @@ namespace Game.Tests.Story
                     .With("localized", text.GetComponent<LocalizedText>()).With("canvasGroup", c.gameObject.AddComponent<CanvasGroup>());
             });
         }
-    
+
         private static GameObject Child(GameObject parent, string name)
         {
             var child = new GameObject(name);
-            child.SetActive(false);
             child.transform.SetParent(parent.transform);
-            child.SetActive(true);
             return child;
         }
 
@@ -226,7 +222,7 @@ namespace Game.Tests.Story
             prefab.AddComponent<DiaryPlayer>().With("diary", diary);
 
             var button = Child(prefab, "CompleteButton");
-            var complete = button.AddComponent<DiaryCompleteButton>().With("localizedText", button.AddComponent<LocalizedText>())
+            button.AddComponent<DiaryCompleteButton>().With("localizedText", button.AddComponent<LocalizedText>())
                 .With("text", button.AddComponent<TextMeshProUGUI>()).With("raycastImage", Child(prefab, "Raycast").AddComponent<Image>())
                 .With("selectable", button.AddComponent<Button>());
             return diary;
