@@ -120,7 +120,7 @@ namespace Localization
 				foreach (Match match in paramRegex.Matches(value))
 				{
 					string[] param = match.Groups["param"].Value.Split(',').Select(x => x.Trim()).ToArray();
-					var noteVal = GetTextAsTargetLanguage(param.First(), targetLanguage);
+					var noteVal = GetTextAsTargetLanguage0(param.First(), targetLanguage);
 					if (2 <= param.Length)
 						noteVal = string.Format(noteVal, param.Skip(1).ToArray());
 
@@ -188,8 +188,8 @@ namespace Localization
 
 		private string GetTextAsTargetLanguage0(string key, LanguageType targetLanguage)
 		{
-			key = key.Trim();
-			// An empty or whitespace key yields an empty string rather than the key.
+			key = key?.Trim();
+			// A missing, empty or whitespace key yields an empty string rather than the key.
 			if (string.IsNullOrEmpty(key)) return string.Empty;
 			if (translations == null) return string.Empty;
 

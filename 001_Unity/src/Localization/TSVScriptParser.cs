@@ -4,8 +4,10 @@ using UnityEngine;
 namespace Localization
 {
     /// <summary>
-    /// Reads the translation tables: tab-separated rows under one header row, the Korean key in
-    /// the first column and one column per language after it, in LanguageType order.
+    /// Reads the translation tables: tab-separated rows under one header row, the key in the first
+    /// column and one column per language after it, in LanguageType order from KoKR. The Korean
+    /// text is the LanguageText's Key; its list holds the language columns, so a language's text
+    /// is at (int)language - 1.
     /// </summary>
     public static class TSVScriptParser
     {
@@ -13,7 +15,8 @@ namespace Localization
         {
             var translations = new SerializableDictionary<string, LanguageText>();
 
-            foreach (TextAsset asset in assets)
+            // A manager added from code (a singleton made on first use) has no tables.
+            foreach (TextAsset asset in assets ?? new List<TextAsset>())
             {
                 string[] rows = asset.text.Replace("\r", "").Split('\n');
                 // The first row names the columns.
@@ -25,7 +28,9 @@ namespace Localization
                     {
                         continue;
                     }
-                    translations[key] = LanguageText.By(key, new List<string>(cells));
+                    var texts = new List<string>(cells);
+                    texts.RemoveAt(0);
+                    translations[key] = LanguageText.By(texts.Count > 0 ? texts[0] : "", texts);
                 }
             }
 
