@@ -188,8 +188,8 @@ namespace Localization
 
 		private string GetTextAsTargetLanguage0(string key, LanguageType targetLanguage)
 		{
-			key = key?.Trim();
-			// A missing, empty or whitespace key yields an empty string rather than the key.
+			key = key.Trim();
+			// An empty or whitespace key yields an empty string rather than the key.
 			if (string.IsNullOrEmpty(key)) return string.Empty;
 			if (translations == null) return string.Empty;
 

@@ -20,8 +20,8 @@ namespace Game.Tests.Chapter
 {
     public class ChapterTests
     {
-        private const string Names = "KoKR\tEnUS\nchapter_antique_camera_name\tCamera\nchapter_antique_camera_info\tIt remembers\n"
-                                     + "chapter_antique_musicbox_name\tMusic Box\nchapter_select\tSelect";
+        private const string Names = "Key\tKoKR\tEnUS\nchapter_antique_camera_name\t카메라\tCamera\nchapter_antique_camera_info\t기억\tIt remembers\n"
+                                     + "chapter_antique_musicbox_name\t오르골\tMusic Box\nchapter_select\t선택\tSelect";
 
         private class ChapterScreen
         {
