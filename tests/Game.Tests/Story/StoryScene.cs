@@ -12,7 +12,8 @@ namespace Game.Tests.Story
 {
     /// <summary>
     /// What the story scenes hold: the localization manager with the shipped tables, texts, and
-    /// components whose serialized fields are set before they wake, as a loaded scene has them.
+    /// components whose serialized fields are set before they wake, as a loaded scene has them
+    /// (a text key left empty in a scene or prefab is "", never null).
     /// </summary>
     public static class StoryScene
     {
@@ -95,17 +96,20 @@ namespace Game.Tests.Story
         {
             var ui = new DialogueUI { Smile = Sprite("Smile"), LetterBox = Sprite("LetterBox") };
             var commands = new GameObject("Commands").AddComponent<DialogueCommandController>();
+            // The canvas is off, as DialogueManager.Awake leaves it, so what it holds wakes when a
+            // dialogue shows it.
+            ui.Canvas = Group("DialogueCanvas");
+            ui.Canvas.gameObject.SetActive(false);
+            var canvas = ui.Canvas.transform;
             var line = new GameObject("Line");
-            line.SetActive(false);
+            line.transform.SetParent(canvas);
             ui.Line = line.AddComponent<TextMeshProUGUI>();
             line.AddComponent<TextAnimatorPlayer>();
-            line.AddComponent<LocalizedText>().HasKey = false;
-            line.SetActive(true);
+            line.AddComponent<LocalizedText>().With("key", "").HasKey = false;
             var lineView = Woken<LineView>("LineView", v => v.With("dialogueText", ui.Line).With("typeWriteEffect", true)
-                .With("textAnimator", ui.Line.GetComponent<TextAnimatorPlayer>()).With("onStartLine", Event()).With("onCompleteLine", Event()));
-            new GameObject("NextArea").AddComponent<DialogueNextArea>();
+                .With("textAnimator", ui.Line.GetComponent<TextAnimatorPlayer>()).With("onStartLine", Event()).With("onCompleteLine", Event()), canvas);
+            Woken<DialogueNextArea>("NextArea", a => { }, canvas);
 
-            ui.Canvas = Group("DialogueCanvas");
             var go = new GameObject("Dialogue");
             go.SetActive(false);
             var runner = go.AddComponent<DialogueRunner>().With("lineView", lineView).With("commandCtrl", commands);
@@ -114,41 +118,38 @@ namespace Game.Tests.Story
                 .With("dialogueVisualData", new List<DialogueManager.DialogueVisual>());
             go.SetActive(true);
 
-            ui.Left = new GameObject("Left").transform;
-
-            ui.Aunt = Character("Aunt", CharacterPos.Left, ui.Smile);
-            ui.Me = Character("Me", CharacterPos.Right, ui.Smile);
-            ui.LeftCard = Card("LeftCard");
-            var next = Woken<DialogueNextButton>("Next", b => b.With("visual", new GameObject("Visual")).With("visualImage", new GameObject("NextImage").AddComponent<Image>()));
+            ui.Left = Child(ui.Canvas.gameObject, "Left").transform;
+            ui.Aunt = Character("Aunt", CharacterPos.Left, ui.Smile, canvas);
+            ui.Me = Character("Me", CharacterPos.Right, ui.Smile, canvas);
+            ui.LeftCard = Card("LeftCard", canvas);
+            var next = Woken<DialogueNextButton>("Next", b => b.With("visual", new GameObject("Visual")).With("visualImage", new GameObject("NextImage").AddComponent<Image>()), canvas);
             Woken<CharacterController>("Characters", c => c.With("runner", commands).With("characterList", new List<DialogueCharacter> { ui.Aunt, ui.Me })
-                .With("lPlace", ui.Left).With("rPlace", new GameObject("Right").transform).With("nameCard_l", ui.LeftCard).With("nameCard_r", Card("RightCard")).With("nextButton", next));
+                .With("lPlace", ui.Left).With("rPlace", Child(ui.Canvas.gameObject, "Right").transform).With("nameCard_l", ui.LeftCard).With("nameCard_r", Card("RightCard", canvas)).With("nextButton", next));
 
-            ui.Box = new GameObject("Box").AddComponent<Image>();
+            ui.Box = Woken<Image>("Box", i => { }, canvas);
             var fonts = ScriptableObject.CreateInstance<LocalizationFontInfo>().With("list", new List<LocalizationFont>());
             var letter = new DialogueBox.DialogueBoxPair { name = "Letter", data = (DialogueBox.DialogueBoxData)((object)default(DialogueBox.DialogueBoxData)).With("sprite", ui.LetterBox).With("fontInfo", fonts) };
             Woken<DialogueBox>("DialogueBox", b => b.With("commandCtrl", commands).With("dialogueRunner", runner).With("image", ui.Box)
-                .With("dialogueLine", line.GetComponent<LocalizedText>()).With("dialogueBoxes", new List<DialogueBox.DialogueBoxPair> { letter }));
+                .With("dialogueLine", line.GetComponent<LocalizedText>()).With("dialogueBoxes", new List<DialogueBox.DialogueBoxPair> { letter }), canvas);
             var snapshot = new DialogueBGMEffect.SnapshotGroup { snapshot = mixer.FindSnapshot("Letter") };
             Woken<DialogueBGMEffect>("BGMEffect", b => b.With("commandCtrl", commands).With("snapshotGroups", new[] { snapshot }));
             return ui;
         }
 
-        private static DialogueCharacter Character(string name, CharacterPos pos, Sprite smile)
+        private static DialogueCharacter Character(string name, CharacterPos pos, Sprite smile, Transform canvas)
         {
-            return Woken<DialogueCharacter>(name, c => c.With("name", name).With("position", pos).With("image", c.gameObject.AddComponent<Image>())
-                .With("emotionList", new List<DialogueCharacter.EmotionSprite> { new DialogueCharacter.EmotionSprite { emotion = EmotionType.Smile, sprite = smile } }));
+            return Woken<DialogueCharacter>(name, c => c.With("name", name).With("position", pos).With("image", c.gameObject.AddComponent<RectTransform>().gameObject.AddComponent<Image>())
+                .With("emotionList", new List<DialogueCharacter.EmotionSprite> { new DialogueCharacter.EmotionSprite { emotion = EmotionType.Smile, sprite = smile } }), canvas);
         }
 
-        private static NameCard Card(string name)
+        private static NameCard Card(string name, Transform canvas)
         {
-            var text = Text(name + "Text");
-            text.gameObject.AddComponent<LocalizedText>();
             return Woken<NameCard>(name, c =>
             {
-                text.transform.SetParent(c.transform);
-                c.With("nameCard", c.gameObject.AddComponent<Image>()).With("nameText", text)
-                    .With("localized", text.GetComponent<LocalizedText>()).With("canvasGroup", c.gameObject.AddComponent<CanvasGroup>());
-            });
+                var text = Text(name + "Text", c.transform);
+                c.With("nameCard", c.gameObject.AddComponent<Image>()).With("nameText", text).With("localized", text.gameObject.AddComponent<LocalizedText>().With("key", ""))
+                    .With("canvasGroup", c.gameObject.AddComponent<CanvasGroup>());
+            }, canvas);
         }
 
         private static GameObject Child(GameObject parent, string name)
@@ -215,14 +216,14 @@ namespace Game.Tests.Story
                 animator.runtimeAnimatorController = controller;
                 var text = Child(page.gameObject, "Text");
                 text.AddComponent<TextMeshProUGUI>();
-                page.With("animator", animator).With("texts", new[] { text.AddComponent<LocalizedText>() }).With("elementRoot", page.transform);
+                page.With("animator", animator).With("texts", new[] { text.AddComponent<LocalizedText>().With("key", "") }).With("elementRoot", page.transform);
                 pages.Add(page);
             }
             var diary = prefab.AddComponent<Diary>().With("root", root).With("pages", pages).With("key", key);
             prefab.AddComponent<DiaryPlayer>().With("diary", diary);
 
             var button = Child(prefab, "CompleteButton");
-            button.AddComponent<DiaryCompleteButton>().With("localizedText", button.AddComponent<LocalizedText>())
+            button.AddComponent<DiaryCompleteButton>().With("localizedText", button.AddComponent<LocalizedText>().With("key", ""))
                 .With("text", button.AddComponent<TextMeshProUGUI>()).With("raycastImage", Child(prefab, "Raycast").AddComponent<Image>())
                 .With("selectable", button.AddComponent<Button>());
             return diary;
