@@ -76,6 +76,14 @@ public class ComputeShaderController : MonoBehaviour
     {
         SetCursorVisible(false);
 
+        // The cleaning scene's antique, spawned in Awake, gets its mask textures before anything
+        // reads them; scenes without one set up their antiques themselves.
+        AntiqueBase antique = MonoSingleton<GameManager>.Instance.CurrentAntique;
+        if (antique != null)
+        {
+            antique.AntiqueMeshes.ForEach(InitiateAntiqueMesh);
+        }
+
         EventManager<float>.StartListening(EventName.OnToolRotated, ChangeAngle);
     }
 

@@ -16,6 +16,7 @@ public class SelectAnimationState : ToolState
         // its own event.
         EventManager<ToolBase>.TriggerEvent(EventName.OnToolSelected, Parent);
         EventManager<ToolDataSO>.TriggerEvent(EventName.OnToolSelected, Parent.ToolData);
+        EventManager<ToolType>.TriggerEvent(EventName.OnToolSelected, Parent.ToolData.toolType);
 
         MonoSingleton<InputManager>.Instance.Vibrate(0.25f, 0.35f, 0.2f);
 

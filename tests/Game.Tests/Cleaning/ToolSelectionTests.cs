@@ -1,0 +1,46 @@
+using UnityEngine;
+using UnityEngine.InputSystem;
+using UnityStandIn;
+using Xunit;
+
+namespace Game.Tests.Cleaning
+{
+    public class ToolSelectionTests
+    {
+        [Fact]
+        public void AClickOrHotkeySelectsAToolThatFollowsTheMouseOntoTheSurfaceAndIsPutBack()
+        {
+            var scene = new StageScene(ToolType.Brush, ToolType.Cloth);
+            ToolBase brush = scene.AddTool(ToolType.Brush, 0, (typeof(ScrubState), ToolStateName.Using));
+            scene.Load();
+            Vector2 centre = scene.ScreenOf(32, 32);
+
+            scene.MoveTo(scene.ScreenOf(brush), 3);
+            scene.Click();
+            Assert.Equal((int)ToolStateName.Move, brush.FSM.CurStateIndex);
+            Assert.Same(brush, scene.Tools.SelectedTool);
+
+            scene.MoveTo(centre);
+            Assert.Equal((int)ToolStateName.SurfaceMove, brush.FSM.CurStateIndex);
+            Assert.True(Vector3.Distance(brush.ToolVisualTrn.position, scene.Spawned.transform.position) < 0.1f);
+
+            // Off the antique it follows the mouse again; a click on its place puts it back.
+            scene.MoveTo(scene.ScreenOf(brush));
+            Assert.Equal((int)ToolStateName.Move, brush.FSM.CurStateIndex);
+            scene.Click();
+            Engine.RunSeconds(1f);
+            Assert.Equal((int)ToolStateName.Deactivate, brush.FSM.CurStateIndex);
+            Assert.Equal(Vector3.zero, brush.ToolVisualTrn.localPosition);
+
+            Keyboard.current.Press(Key.Digit4);
+            Engine.Frames(2);
+            Assert.Equal((int)ToolStateName.Move, brush.FSM.CurStateIndex);
+            Keyboard.current.Release(Key.Digit4);
+            Keyboard.current.Press(Key.X);
+            Engine.RunSeconds(1f);
+            Assert.Equal((int)ToolStateName.Deactivate, brush.FSM.CurStateIndex);
+            Assert.Null(scene.Tools.SelectedTool);
+            Assert.Empty(Host.Problems);
+        }
+    }
+}
