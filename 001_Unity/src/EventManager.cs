@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using UnityEngine;
 
 /// <summary>
 /// Game-wide events by name. Listeners run in the order they subscribed; a handler may subscribe,
@@ -8,6 +9,21 @@ using System.Collections.Generic;
 public static class EventManager
 {
     private static readonly Dictionary<EventName, Action> events = new Dictionary<EventName, Action>();
+
+    /// <summary>
+    /// Clears the tables of the payload types too.
+    /// </summary>
+    internal static event Action Cleared;
+
+    /// <summary>
+    /// A play session starts with no listeners, even when the domain is not reloaded.
+    /// </summary>
+    [RuntimeInitializeOnLoadMethod(RuntimeInitializeLoadType.SubsystemRegistration)]
+    private static void InitStatic()
+    {
+        events.Clear();
+        Cleared?.Invoke();
+    }
 
     public static void StartListening(EventName eventName, Action listener)
     {
@@ -38,6 +54,11 @@ public static class EventManager
 public static class EventManager<T>
 {
     private static readonly Dictionary<EventName, Action<T>> events = new Dictionary<EventName, Action<T>>();
+
+    static EventManager()
+    {
+        EventManager.Cleared += events.Clear;
+    }
 
     public static void StartListening(EventName eventName, Action<T> listener)
     {

@@ -25,8 +25,8 @@ namespace Game.Tests.Cleaning
         public const float Size = 4f;
         /// <summary>The dirty patch under the screen's centre, in mask pixels.</summary>
         public static readonly Rect Centre = new Rect(29, 29, 6, 6);
-        /// <summary>A second dirty patch, away from the centre, in mask pixels.</summary>
-        public static readonly Rect Corner = new Rect(8, 8, 6, 6);
+        /// <summary>Two more dirty patches, low left and high right of the centre, in mask pixels.</summary>
+        public static readonly Rect Low = new Rect(8, 8, 6, 6), High = new Rect(50, 50, 6, 6);
 
         /// <summary>Parent of the scene's objects, inactive until Load.</summary>
         public readonly GameObject Root;
@@ -38,7 +38,7 @@ namespace Game.Tests.Cleaning
         public readonly AntiqueData Antique;
         /// <summary>Initial dirt (R) and, through Smudge, smudge: full over the whole face; Modifier: all flat (R), no water (B).</summary>
         public readonly Texture2D Dirt, Smudge, Modifier;
-        /// <summary>Where cleaning counts (R and G of the clear mask): the Centre and Corner patches.</summary>
+        /// <summary>Where cleaning counts (R and G of the clear mask): the Centre, Low and High patches.</summary>
         public readonly Texture2D ClearMask;
         /// <summary>The scene's paint controller (the CPU path, as SystemInfo has no compute shaders).</summary>
         public readonly ComputeShaderController Shader;
@@ -60,7 +60,7 @@ namespace Game.Tests.Cleaning
             Dirt = Fill(Color.red);
             Smudge = Fill(Color.red);
             Modifier = Fill(Color.red);
-            ClearMask = Fill(new Color(1f, 1f, 0f), Centre, Corner);
+            ClearMask = Fill(new Color(1f, 1f, 0f), Centre, Low, High);
             Camera = Add<Camera>("Main Camera", new Vector3(0f, 0f, -20f));
             Camera.tag = "MainCamera";
             Add<EventSystem>("EventSystem");
@@ -201,8 +201,8 @@ namespace Game.Tests.Cleaning
             MoveTo(over);
         }
 
-        /// <summary>Holds Clean over a screen point for frames, jiggling the mouse a pixel each frame so the tool moves; then releases it unless hold.</summary>
-        public void Scrub(Vector2 point, int frames, bool hold = false)
+        /// <summary>Holds Clean over a screen point for frames, jiggling the mouse a pixel each frame so the tool moves and calling each after every frame; then releases it unless hold.</summary>
+        public void Scrub(Vector2 point, int frames, bool hold = false, Action each = null)
         {
             Mouse.current.MoveTo(point);
             Mouse.current.Press(MouseButton.Left);
@@ -210,6 +210,7 @@ namespace Game.Tests.Cleaning
             {
                 Mouse.current.MoveTo(point + new Vector2(i % 2, 0f));
                 Engine.Frame();
+                each?.Invoke();
             }
             if (!hold)
             {
@@ -218,12 +219,12 @@ namespace Game.Tests.Cleaning
             }
         }
 
-        /// <summary>A brush of the given size (world units) that fully erases dirt and smudge and wets what it touches.</summary>
+        /// <summary>A brush of the given size (world units, sampled twice a mask pixel) that fully erases dirt and smudge and wets what it touches.</summary>
         public static BrushData Brush(float size)
         {
             return new BrushData
             {
-                brushTexture = Fill(8, Color.red), brushSize = size, brushFlatStrength = 1f, brushCreviceStrength = 1f,
+                brushTexture = Fill(Mathf.Max(2, Mathf.CeilToInt(size * 2f * Res / Size)), Color.red), brushSize = size, brushFlatStrength = 1f, brushCreviceStrength = 1f,
                 brushDirtLayerStrength = 1f, brushSmudgeLayerStrength = 1f, brushWetness = 0.5f
             };
         }

@@ -21,7 +21,7 @@ namespace Game.Tests.Cleaning
             Assert.NotSame(scene.Antique.antiquePrefab, scene.Spawned);
             // Dirt (R) and smudge (G) start full where cleaning counts, nothing elsewhere; all dry.
             Assert.Equal(new Color32(255, 255, 0, 0), scene.Mask(30, 30));
-            Assert.Equal(new Color32(0, 0, 0, 0), scene.Mask(50, 50));
+            Assert.Equal(new Color32(0, 0, 0, 0), scene.Mask(20, 40));
             Assert.True(scene.Tool[ToolType.Brush].gameObject.activeSelf);
             Assert.False(scene.Tool[ToolType.Cloth].gameObject.activeSelf);
             Assert.Empty(Host.Problems);
