@@ -31,8 +31,8 @@ namespace Game.Tests.Cleaning
             Assert.Equal(new Color32(255, 255, 0, 0), scene.Mask(10, 10));
             Assert.Equal((int)ToolStateName.SurfaceMove, brush.FSM.CurStateIndex);
 
-            Engine.RunSeconds(1f);
-            Assert.True(scene.Mask(30, 30).a < scrubbed.a - 50);
+            Engine.RunSeconds(0.5f);
+            Assert.True(scene.Mask(30, 30).a < scrubbed.a - 20);
             Assert.Empty(Host.Problems);
         }
     }

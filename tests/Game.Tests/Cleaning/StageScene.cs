@@ -277,7 +277,8 @@ namespace Game.Tests.Cleaning
             return antique;
         }
 
-        private T Add<T>(string name, Vector3 position = default) where T : Component
+        /// <summary>Adds a component on a new object under the scene's root, at position.</summary>
+        public T Add<T>(string name, Vector3 position = default) where T : Component
         {
             GameObject go = new GameObject(name);
             go.transform.SetParent(Root.transform);

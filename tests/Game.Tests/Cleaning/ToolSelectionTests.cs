@@ -28,7 +28,7 @@ namespace Game.Tests.Cleaning
             scene.MoveTo(scene.ScreenOf(brush));
             Assert.Equal((int)ToolStateName.Move, brush.FSM.CurStateIndex);
             scene.Click();
-            Engine.RunSeconds(1f);
+            Engine.RunSeconds(0.6f);
             Assert.Equal((int)ToolStateName.Deactivate, brush.FSM.CurStateIndex);
             Assert.Equal(Vector3.zero, brush.ToolVisualTrn.localPosition);
 
@@ -37,7 +37,7 @@ namespace Game.Tests.Cleaning
             Assert.Equal((int)ToolStateName.Move, brush.FSM.CurStateIndex);
             Keyboard.current.Release(Key.Digit4);
             Keyboard.current.Press(Key.X);
-            Engine.RunSeconds(1f);
+            Engine.RunSeconds(0.6f);
             Assert.Equal((int)ToolStateName.Deactivate, brush.FSM.CurStateIndex);
             Assert.Null(scene.Tools.SelectedTool);
             Assert.Empty(Host.Problems);
