@@ -7,7 +7,6 @@ using UnityEngine.EventSystems;
 using UnityEngine.InputSystem;
 using UnityEngine.InputSystem.LowLevel;
 using UnityStandIn;
-using Object = UnityEngine.Object;
 
 namespace Game.Tests.Cleaning
 {
@@ -44,8 +43,8 @@ namespace Game.Tests.Cleaning
         public readonly ComputeShaderController Shader;
         /// <summary>The brush mark; the MovableTool that held tools follow is its child.</summary>
         public readonly BrushCursor Cursor;
-        /// <summary>The tool controller, with the tool hotkeys.</summary>
-        public ToolController Tools;
+        /// <summary>The tool controller, with the tool hotkeys (added by Load).</summary>
+        public ToolController Controller;
         /// <summary>The tools added, by type.</summary>
         public readonly Dictionary<ToolType, ToolBase> Tool = new Dictionary<ToolType, ToolBase>();
 
@@ -138,12 +137,11 @@ namespace Game.Tests.Cleaning
         /// <summary>Adds the tool controller and wakes the scene, then runs its first frames; the opening dialogue has ended.</summary>
         public void Load()
         {
-            Tools = Add<ToolController>("ToolController");
-            Tools.gameObject.AddComponent<ToolHotKey>();
-            foreach (Component component in Root.GetComponentsInChildren<Component>(true))
-            {
-                FillEvents(component);
-            }
+            Controller = Add<ToolController>("ToolController");
+            Controller.gameObject.AddComponent<ToolHotKey>();
+            var components = new List<Component>(Root.GetComponentsInChildren<Component>(true));
+            components.AddRange(Antique.antiquePrefab.GetComponentsInChildren<Component>(true));
+            components.ForEach(FillEvents);
             MonoSingleton<GameManager>.Instance.Init();
             MonoSingleton<UIManager>.Instance.Init();
             EventManager<int>.TriggerEvent(EventName.OnChangeStage, 0);
@@ -224,14 +222,15 @@ namespace Game.Tests.Cleaning
         {
             return new BrushData
             {
-                brushTexture = Fill(Mathf.Max(2, Mathf.CeilToInt(size * 2f * Res / Size)), Color.red), brushSize = size, brushFlatStrength = 1f, brushCreviceStrength = 1f,
-                brushDirtLayerStrength = 1f, brushSmudgeLayerStrength = 1f, brushWetness = 0.5f
+                brushTexture = Fill(Mathf.Max(2, Mathf.CeilToInt(size * 2f * Res / Size)), Color.red), brushSize = size,
+                brushFlatStrength = 1f, brushCreviceStrength = 1f, brushDirtLayerStrength = 1f, brushSmudgeLayerStrength = 1f, brushWetness = 0.5f
             };
         }
 
         /// <summary>A square RGB24 mask texture of colour inside the areas (everywhere when none are given), black elsewhere.</summary>
         public static Texture2D Fill(Color color, params Rect[] areas) => Fill(Res, color, areas);
 
+        /// <summary>As Fill, of the given side.</summary>
         private static Texture2D Fill(int size, Color color, params Rect[] areas)
         {
             var texture = new Texture2D(size, size, TextureFormat.RGB24, false);
@@ -271,10 +270,7 @@ namespace Game.Tests.Cleaning
             };
             var antiqueMesh = prefab.AddComponent<AntiqueMesh>().With("parts", new List<AntiqueMesh_Part> { part }).With("texResolution", Res)
                 .With("initialMaskTex", masks).With("materialTexDict", new List<MaterialTexPair>()).With("eqTexDict", new List<EQTexPair>());
-            FillEvents(antiqueMesh);
-            var antique = prefab.AddComponent<AntiqueBase>().With("meshList", new List<AntiqueMesh> { antiqueMesh });
-            FillEvents(antique);
-            return antique;
+            return prefab.AddComponent<AntiqueBase>().With("meshList", new List<AntiqueMesh> { antiqueMesh });
         }
 
         /// <summary>Adds a component on a new object under the scene's root, at position.</summary>
@@ -286,6 +282,7 @@ namespace Game.Tests.Cleaning
             return go.AddComponent<T>();
         }
 
+        /// <summary>A new child object of parent.</summary>
         private static GameObject Child(GameObject parent, string name)
         {
             GameObject go = new GameObject(name);

@@ -10,7 +10,7 @@ namespace Game.Tests.Cleaning
         [Fact]
         public void AClickOrHotkeySelectsAToolThatFollowsTheMouseOntoTheSurfaceAndIsPutBack()
         {
-            var scene = new StageScene(ToolType.Brush, ToolType.Cloth);
+            var scene = new StageScene(ToolType.Brush);
             ToolBase brush = scene.AddTool(ToolType.Brush, 0, (typeof(ScrubState), ToolStateName.Using));
             scene.Load();
             Vector2 centre = scene.ScreenOf(32, 32);
@@ -18,7 +18,7 @@ namespace Game.Tests.Cleaning
             scene.MoveTo(scene.ScreenOf(brush), 3);
             scene.Click();
             Assert.Equal((int)ToolStateName.Move, brush.FSM.CurStateIndex);
-            Assert.Same(brush, scene.Tools.SelectedTool);
+            Assert.Same(brush, scene.Controller.SelectedTool);
 
             scene.MoveTo(centre);
             Assert.Equal((int)ToolStateName.SurfaceMove, brush.FSM.CurStateIndex);
@@ -39,7 +39,7 @@ namespace Game.Tests.Cleaning
             Keyboard.current.Press(Key.X);
             Engine.RunSeconds(0.6f);
             Assert.Equal((int)ToolStateName.Deactivate, brush.FSM.CurStateIndex);
-            Assert.Null(scene.Tools.SelectedTool);
+            Assert.Null(scene.Controller.SelectedTool);
             Assert.Empty(Host.Problems);
         }
     }
