@@ -37,10 +37,8 @@ namespace Game.Tests.DevTools
             Inactive<AntiqueGenerator>("Antique Generator").With("firstAntique", stage.Data).gameObject.SetActive(true);
             stage.Spawned = GameManager.Instance.CurrentAntique;
             stage.Mesh = stage.Spawned.AntiqueMeshes[0];
-            // The stage start sets up each mesh's masks from its initial textures (the cleaning
-            // issue joins that); until it does, set them up here as StageAntique does.
-            if (stage.Mesh.TargetRT == null)
-                stage.Controller.InitiateAntiqueMesh(stage.Mesh);
+            // The controller's Start sets up the mesh's masks from its initial textures.
+            Engine.Frame();
 
             var check = Host.Add<PerfectionCheck>("Perfection Check");
             check.perfectionGroup = new Dictionary<PerfectionType, PerfectionGroup>
