@@ -144,7 +144,7 @@ public class ComputeSoftware
 
         static byte tobyte(float v)
         {
-            return (byte)(saturate(v) * 255);
+            return (byte)(saturate(v) * 255 + 0.5f);
         }
         static float saturate(float v)
         {

@@ -121,7 +121,7 @@ namespace Game.Tests.Tools
         /// <summary>Picks a resting tool by clicking it, then moves the mouse to the screen point.</summary>
         public void Pick(ToolBase tool, Vector2 to)
         {
-            Mouse.current.MoveTo(ScreenOf(tool.GetComponentInChildren<ToolMouseDetector>().transform.position));
+            Mouse.current.MoveTo(ScreenOf(tool.GetComponentInChildren<ToolMouseDetector>(true).transform.position));
             Engine.Frames(2);
             Mouse.current.Press(MouseButton.Left);
             Engine.Frame();
