@@ -82,7 +82,7 @@ public class PincetteUseState_Vine : ToolState
         Cursor.visible = true;
         progress = 0;
         pincetteRotation.ResetRotation();
-        MonoSingleton<InputManager>.Instance.StartListen(KeyCode.Mouse0, this.UseTool);
+        MonoSingleton<InputManager>.Instance.StopListen(KeyCode.Mouse0, this.UseTool);
         if (this.vinePoint != null)
         {
             this.vinePoint.Vine.OnDetachFinish -= ChangeState;
