@@ -155,6 +155,18 @@ public class ScrappingState : BaseFillState
                 continue;
             }
 
+            // The stroke since the mouse last rested: within scrappingAngle of the screen's up it
+            // is forward, of its down backward.
+            vDirection = -delta;
+            var next = Vector2.Angle(vDirection, Vector2.up) <= scrappingAngle ? Direction.Forward
+                : Vector2.Angle(vDirection, Vector2.down) <= scrappingAngle ? Direction.Backward : Direction.None;
+            if (next != direction)
+            {
+                this.stopAction[(int)direction]?.Invoke();
+                direction = next;
+                this.startAction[(int)direction]?.Invoke();
+            }
+
             yield return wait;
         }
     }
