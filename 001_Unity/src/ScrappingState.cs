@@ -133,7 +133,8 @@ public class ScrappingState : BaseFillState
     
     /// <summary>
     /// Every 0.05 s it checks mouse motion; a delta with squared length under 0.001 counts as
-    /// stopped and fires the stop event for the current direction.
+    /// stopped and fires the stop event for the current direction; a larger one sets the
+    /// direction.
     /// </summary>
     private IEnumerator CheckDirection()
     {

@@ -7,7 +7,6 @@ using UnityEngine.EventSystems;
 using UnityEngine.InputSystem;
 using UnityEngine.InputSystem.LowLevel;
 using UnityStandIn;
-using Object = UnityEngine.Object;
 
 namespace Game.Tests.Tools
 {
@@ -88,7 +87,8 @@ namespace Game.Tests.Tools
             }
             Mouse.current.MoveTo(new Vector2(100f, 100f));
             Root.SetActive(true);
-            // The scene's own join (issue 8) gives the antique its masks in the controller's Start.
+            // Stands in for the join the cleaning issue adds to ComputeShaderController's Start
+            // (nothing else sets up the spawned antique's masks); setting them up twice is harmless.
             Spawned.AntiqueMeshes.ForEach(Shader.InitiateAntiqueMesh);
             Engine.Frames(3);
             EventManager.TriggerEvent(EventName.OnDialogueEnd);
