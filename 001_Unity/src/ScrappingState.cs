@@ -133,7 +133,8 @@ public class ScrappingState : BaseFillState
     
     /// <summary>
     /// Every 0.05 s it checks mouse motion; a delta with squared length under 0.001 counts as
-    /// stopped and fires the stop event for the current direction.
+    /// stopped and fires the stop event for the current direction; a larger one sets the
+    /// direction.
     /// </summary>
     private IEnumerator CheckDirection()
     {
@@ -153,6 +154,18 @@ public class ScrappingState : BaseFillState
                 vDirection = Vector3.zero;
                 yield return null;
                 continue;
+            }
+
+            // The stroke since the mouse last rested: within scrappingAngle of the screen's up it
+            // is forward, of its down backward.
+            vDirection = -delta;
+            var next = Vector2.Angle(vDirection, Vector2.up) <= scrappingAngle ? Direction.Forward
+                : Vector2.Angle(vDirection, Vector2.down) <= scrappingAngle ? Direction.Backward : Direction.None;
+            if (next != direction)
+            {
+                this.stopAction[(int)direction]?.Invoke();
+                direction = next;
+                this.startAction[(int)direction]?.Invoke();
             }
 
             yield return wait;
