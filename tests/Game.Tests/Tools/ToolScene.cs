@@ -87,9 +87,6 @@ namespace Game.Tests.Tools
             }
             Mouse.current.MoveTo(new Vector2(100f, 100f));
             Root.SetActive(true);
-            // Stands in for the join the cleaning issue adds to ComputeShaderController's Start
-            // (nothing else sets up the spawned antique's masks); setting them up twice is harmless.
-            Spawned.AntiqueMeshes.ForEach(Shader.InitiateAntiqueMesh);
             Engine.Frames(3);
             EventManager.TriggerEvent(EventName.OnDialogueEnd);
         }
