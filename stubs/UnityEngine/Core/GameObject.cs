@@ -193,6 +193,7 @@ namespace UnityEngine
             MonoBehaviour behaviour = component as MonoBehaviour;
             if (behaviour != null)
             {
+                SerializedDefaults.Fill(behaviour);
                 StandInLoop.RegisterBehaviour(behaviour);
                 if (IsLive)
                 {

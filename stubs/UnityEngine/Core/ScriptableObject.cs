@@ -20,6 +20,7 @@ namespace UnityEngine
                 return null;
             }
             ScriptableObject instance = (ScriptableObject)Activator.CreateInstance(type, true);
+            SerializedDefaults.Fill(instance);
             StandInLoop.AwakeScriptableObject(instance);
             return instance;
         }

@@ -70,7 +70,7 @@ namespace Game.Tests.Cleaning
             scene = new StageScene(ToolType.Brush);
             scene.AddTool(ToolType.Brush, 0, (typeof(ScrubState), ToolStateName.Using));
             scene.AddPerfectionCheck(autoSuccess);
-            scene.Add<LocalizationManager>("Localization").With("CSVList", new List<TextAsset>());
+            scene.Add<LocalizationManager>("Localization");
             percent = scene.Add<TextMeshProUGUI>("Percent");
             var slider = scene.Add<PerfectionSlider>("Perfection").With("perfectionText", percent).With("backgroundSlider", scene.Add<Image>("Background"));
             slider.gameObject.AddComponent<CanvasGroup>();

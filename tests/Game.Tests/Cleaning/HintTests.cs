@@ -18,7 +18,7 @@ namespace Game.Tests.Cleaning
             ToolBase cloth = scene.AddTool(ToolType.Cloth, 1, (typeof(WipeState), ToolStateName.Using));
             scene.Antique.unlockPercentage = 50f;
             scene.AddPerfectionCheck(autoSuccess: false);
-            scene.Add<LocalizationManager>("Localization").With("CSVList", new List<TextAsset>());
+            scene.Add<LocalizationManager>("Localization");
             var notice = scene.Add<Animator>("LockNotice");
             scene.Add<LockedTabPopup>("LockedTabPopup").With("failAnimator", notice).With("failClip", StandInAnimation.CreateClip("Lock", 0.5f))
                 .With("text", scene.Add<TextMeshProUGUI>("LockText"));

@@ -1,8 +1,6 @@
 using System;
 using System.Collections.Generic;
-using System.Reflection;
 using UnityEngine;
-using UnityEngine.Events;
 using UnityEngine.EventSystems;
 using UnityEngine.InputSystem;
 using UnityEngine.InputSystem.LowLevel;
@@ -139,9 +137,6 @@ namespace Game.Tests.Cleaning
         {
             Controller = Add<ToolController>("ToolController");
             Controller.gameObject.AddComponent<ToolHotKey>();
-            var components = new List<Component>(Root.GetComponentsInChildren<Component>(true));
-            components.AddRange(Antique.antiquePrefab.GetComponentsInChildren<Component>(true));
-            components.ForEach(FillEvents);
             MonoSingleton<GameManager>.Instance.Init();
             MonoSingleton<UIManager>.Instance.Init();
             EventManager<int>.TriggerEvent(EventName.OnChangeStage, 0);
@@ -269,7 +264,7 @@ namespace Game.Tests.Cleaning
                 new MaskTexPair { Key = CleaningTextureType.ClearTex, Value = ClearMask }, new MaskTexPair { Key = CleaningTextureType.ModifierTex, Value = Modifier }
             };
             var antiqueMesh = prefab.AddComponent<AntiqueMesh>().With("parts", new List<AntiqueMesh_Part> { part }).With("texResolution", Res)
-                .With("initialMaskTex", masks).With("materialTexDict", new List<MaterialTexPair>()).With("eqTexDict", new List<EQTexPair>());
+                .With("initialMaskTex", masks);
             return prefab.AddComponent<AntiqueBase>().With("meshList", new List<AntiqueMesh> { antiqueMesh });
         }
 
@@ -290,19 +285,5 @@ namespace Game.Tests.Cleaning
             return go;
         }
 
-        /// <summary>Gives a component's unset UnityEvent fields the empty events its serialized data would hold.</summary>
-        private static void FillEvents(Component component)
-        {
-            for (Type type = component?.GetType(); type != null && type != typeof(MonoBehaviour); type = type.BaseType)
-            {
-                foreach (FieldInfo field in type.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
-                {
-                    if (typeof(UnityEventBase).IsAssignableFrom(field.FieldType) && field.GetValue(component) == null)
-                    {
-                        field.SetValue(component, Activator.CreateInstance(field.FieldType));
-                    }
-                }
-            }
-        }
     }
 }

@@ -23,7 +23,7 @@ namespace Game.Tests.Input
             // The localization table, the row prefab and the controller, as the options scene holds them.
             var localization = new GameObject("Localization");
             localization.SetActive(false);
-            localization.AddComponent<LocalizationManager>().With("CSVList", new List<TextAsset>());
+            localization.AddComponent<LocalizationManager>();
             localization.SetActive(true);
             GameObject prefab = Engine.CreatePrefab("Row");
             var label = new GameObject("Label").AddComponent<TextMeshProUGUI>();
@@ -31,7 +31,7 @@ namespace Game.Tests.Input
             var keyText = new GameObject("Key").AddComponent<TextMeshProUGUI>();
             keyText.transform.SetParent(prefab.transform);
             var row = prefab.AddComponent<KeyBindingElement>()
-                .With("actionText", label.gameObject.AddComponent<LocalizedText>().With("key", ""))
+                .With("actionText", label.gameObject.AddComponent<LocalizedText>())
                 .With("keyText", keyText)
                 .With("selectable", prefab.AddComponent<Button>());
             var overlay = Host.Add<CanvasGroup>("Overlay");

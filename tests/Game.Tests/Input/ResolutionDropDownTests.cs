@@ -39,7 +39,7 @@ namespace Game.Tests.Input
                 "dropDown", new GameObject("Toggle").AddComponent<OnOffGameObject>().With("targets", new List<GameObject> { list }),
                 "arrow", new GameObject("Arrow").transform,
                 "autoScroll", list.AddComponent<AutoScroll>(),
-                "defaultSelectUI", list.AddComponent<DefaultSelectUI>().With("selectableList", new List<Selectable>()));
+                "defaultSelectUI", list.AddComponent<DefaultSelectUI>());
             Engine.Frame();
             ResolutionItem[] items = list.GetComponentsInChildren<ResolutionItem>(true);
             Assert.Equal(8, items.Length);

@@ -1,10 +1,7 @@
 using System;
-using System.Collections;
 using System.Collections.Generic;
-using System.Reflection;
 using POP.Sound;
 using UnityEngine;
-using UnityEngine.Events;
 using UnityEngine.EventSystems;
 using UnityEngine.InputSystem;
 using UnityEngine.InputSystem.LowLevel;
@@ -39,7 +36,7 @@ namespace Game.Tests.Parts
             Add<DialogueRunner>(dialogue);
             Add<DialogueManager>(dialogue, "autoStart", false,
                 "dialogueCanvas", Object("DialogueCanvas").AddComponent<CanvasGroup>(), "blockCanvas", Object("BlockCanvas"));
-            var grab = Fill(new CursorController.CursorData()).With("cursorType", CursorType.Grab).With("cursorTexture", GrabCursor);
+            var grab = new CursorController.CursorData().With("cursorType", CursorType.Grab).With("cursorTexture", GrabCursor);
             Add<CursorController>(Object("Cursor"), "cursorDatas", new List<CursorController.CursorData> { grab });
             Add<AntiquePartDetector>(Object("PartDetector"), "layer", (LayerMask)LayerMask.GetMask("Antique"));
         }
@@ -64,37 +61,16 @@ namespace Game.Tests.Parts
         }
 
         /// <summary>
-        /// Adds a component with its serialized fields as a scene holds them: events, lists,
-        /// curves and strings never null, then the given name/value pairs.
+        /// Adds a component and sets the given name/value pairs of its serialized fields.
         /// </summary>
         public static T Add<T>(GameObject go, params object[] fields) where T : Component
         {
-            T component = Fill(go.AddComponent<T>());
+            T component = go.AddComponent<T>();
             for (int i = 0; i < fields.Length; i += 2)
             {
                 component.With((string)fields[i], fields[i + 1]);
             }
             return component;
-        }
-
-        public static T Fill<T>(T target)
-        {
-            for (Type type = target.GetType(); type != null && type != typeof(MonoBehaviour); type = type.BaseType)
-            {
-                foreach (FieldInfo field in type.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
-                {
-                    Type t = field.FieldType;
-                    if (field.GetValue(target) != null || !(field.IsPublic || field.IsDefined(typeof(SerializeField))))
-                        continue;
-                    if (t == typeof(string))
-                        field.SetValue(target, "");
-                    else if (t.IsArray)
-                        field.SetValue(target, Array.CreateInstance(t.GetElementType(), 0));
-                    else if (typeof(UnityEventBase).IsAssignableFrom(t) || t == typeof(AnimationCurve) || (typeof(IList).IsAssignableFrom(t) && !t.IsAbstract))
-                        field.SetValue(target, Activator.CreateInstance(t));
-                }
-            }
-            return target;
         }
 
         public static Animation Clips(GameObject go, params (string name, float length)[] clips)

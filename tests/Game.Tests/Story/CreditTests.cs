@@ -39,7 +39,7 @@ namespace Game.Tests.Story
                 var animator = new GameObject("Credit").AddComponent<Animator>();
                 animator.runtimeAnimatorController = StandInAnimation.CreateController("Credit", appear);
                 StoryScene.Woken<Credit>("Credit", c => c.With("timeline", timeline).With("creditAppearAnim", appear).With("creditAnimator", animator)
-                    .With("blinkDuration", 0.5f).With("forceRebuildLayouts", new List<RectTransform>()));
+                    .With("blinkDuration", 0.5f));
                 var lyricsText = StoryScene.Text("Lyrics");
                 var lyricsGroup = StoryScene.Group("LyricsGroup");
                 var lyrics = StoryScene.Woken<CreditLyrics>("CreditLyrics", l => l.With("lyricsText", lyricsText).With("canvasGroup", lyricsGroup)

@@ -12,8 +12,7 @@ namespace Game.Tests.Story
 {
     /// <summary>
     /// What the story scenes hold: the localization manager with the shipped tables, texts, and
-    /// components whose serialized fields are set before they wake, as a loaded scene has them
-    /// (a text key left empty in a scene or prefab is "", never null).
+    /// components whose serialized fields are set before they wake, as a loaded scene has them.
     /// </summary>
     public static class StoryScene
     {
@@ -105,7 +104,7 @@ namespace Game.Tests.Story
             line.transform.SetParent(canvas);
             ui.Line = line.AddComponent<TextMeshProUGUI>();
             line.AddComponent<TextAnimatorPlayer>();
-            line.AddComponent<LocalizedText>().With("key", "").HasKey = false;
+            line.AddComponent<LocalizedText>().HasKey = false;
             var lineView = Woken<LineView>("LineView", v => v.With("dialogueText", ui.Line).With("typeWriteEffect", true)
                 .With("textAnimator", ui.Line.GetComponent<TextAnimatorPlayer>()).With("onStartLine", Event()).With("onCompleteLine", Event()), canvas);
             Woken<DialogueNextArea>("NextArea", a => { }, canvas);
@@ -114,8 +113,8 @@ namespace Game.Tests.Story
             go.SetActive(false);
             var runner = go.AddComponent<DialogueRunner>().With("lineView", lineView).With("commandCtrl", commands);
             go.AddComponent<DialogueManager>().With("cmdCtrl", commands).With("dialogueCanvas", ui.Canvas)
-                .With("blockCanvas", new GameObject("Block")).With("activeScenes", new List<SceneType>())
-                .With("dialogueVisualData", new List<DialogueManager.DialogueVisual>());
+                .With("blockCanvas", new GameObject("Block"))
+                ;
             go.SetActive(true);
 
             ui.Left = Child(ui.Canvas.gameObject, "Left").transform;
@@ -127,7 +126,7 @@ namespace Game.Tests.Story
                 .With("lPlace", ui.Left).With("rPlace", Child(ui.Canvas.gameObject, "Right").transform).With("nameCard_l", ui.LeftCard).With("nameCard_r", Card("RightCard", canvas)).With("nextButton", next));
 
             ui.Box = Woken<Image>("Box", i => { }, canvas);
-            var fonts = ScriptableObject.CreateInstance<LocalizationFontInfo>().With("list", new List<LocalizationFont>());
+            var fonts = ScriptableObject.CreateInstance<LocalizationFontInfo>();
             var letter = new DialogueBox.DialogueBoxPair { name = "Letter", data = (DialogueBox.DialogueBoxData)((object)default(DialogueBox.DialogueBoxData)).With("sprite", ui.LetterBox).With("fontInfo", fonts) };
             Woken<DialogueBox>("DialogueBox", b => b.With("commandCtrl", commands).With("dialogueRunner", runner).With("image", ui.Box)
                 .With("dialogueLine", line.GetComponent<LocalizedText>()).With("dialogueBoxes", new List<DialogueBox.DialogueBoxPair> { letter }), canvas);
@@ -147,7 +146,7 @@ namespace Game.Tests.Story
             return Woken<NameCard>(name, c =>
             {
                 var text = Text(name + "Text", c.transform);
-                c.With("nameCard", c.gameObject.AddComponent<Image>()).With("nameText", text).With("localized", text.gameObject.AddComponent<LocalizedText>().With("key", ""))
+                c.With("nameCard", c.gameObject.AddComponent<Image>()).With("nameText", text).With("localized", text.gameObject.AddComponent<LocalizedText>())
                     .With("canvasGroup", c.gameObject.AddComponent<CanvasGroup>());
             }, canvas);
         }
@@ -216,14 +215,14 @@ namespace Game.Tests.Story
                 animator.runtimeAnimatorController = controller;
                 var text = Child(page.gameObject, "Text");
                 text.AddComponent<TextMeshProUGUI>();
-                page.With("animator", animator).With("texts", new[] { text.AddComponent<LocalizedText>().With("key", "") }).With("elementRoot", page.transform);
+                page.With("animator", animator).With("texts", new[] { text.AddComponent<LocalizedText>() }).With("elementRoot", page.transform);
                 pages.Add(page);
             }
             var diary = prefab.AddComponent<Diary>().With("root", root).With("pages", pages).With("key", key);
             prefab.AddComponent<DiaryPlayer>().With("diary", diary);
 
             var button = Child(prefab, "CompleteButton");
-            button.AddComponent<DiaryCompleteButton>().With("localizedText", button.AddComponent<LocalizedText>().With("key", ""))
+            button.AddComponent<DiaryCompleteButton>().With("localizedText", button.AddComponent<LocalizedText>())
                 .With("text", button.AddComponent<TextMeshProUGUI>()).With("raycastImage", Child(prefab, "Raycast").AddComponent<Image>())
                 .With("selectable", button.AddComponent<Button>());
             return diary;

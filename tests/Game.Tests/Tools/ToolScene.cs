@@ -1,8 +1,6 @@
 using System;
 using System.Collections.Generic;
-using System.Reflection;
 using UnityEngine;
-using UnityEngine.Events;
 using UnityEngine.EventSystems;
 using UnityEngine.InputSystem;
 using UnityEngine.InputSystem.LowLevel;
@@ -56,7 +54,7 @@ namespace Game.Tests.Tools
             var antiqueMesh = AntiquePrefab.AddComponent<AntiqueMesh>()
                 .With("parts", new List<AntiqueMesh_Part> { face.AddComponent<AntiqueMesh_Part>() }).With("texResolution", Res)
                 .With("initialMaskTex", new List<MaskTexPair> { new MaskTexPair { Key = CleaningTextureType.Dirt, Value = dirt } })
-                .With("materialTexDict", new List<MaterialTexPair>()).With("eqTexDict", new List<EQTexPair>());
+                ;
             var data = ScriptableObject.CreateInstance<AntiqueData>();
             data.antiquePrefab = AntiquePrefab.AddComponent<AntiqueBase>().With("meshList", new List<AntiqueMesh> { antiqueMesh });
             data.antiqueTargetRotation = Quaternion.identity;
@@ -78,13 +76,6 @@ namespace Game.Tests.Tools
         public void Load()
         {
             Make<ToolController>("ToolController").gameObject.AddComponent<ToolHotKey>();
-            foreach (GameObject tree in new[] { Root, AntiquePrefab })
-            {
-                foreach (Component component in tree.GetComponentsInChildren<Component>(true))
-                {
-                    FillEvents(component);
-                }
-            }
             Mouse.current.MoveTo(new Vector2(100f, 100f));
             Root.SetActive(true);
             Engine.Frames(3);
@@ -154,21 +145,6 @@ namespace Game.Tests.Tools
             GameObject go = new GameObject(name);
             go.transform.SetParent(parent.transform, false);
             return go;
-        }
-
-        /// <summary>A serialized UnityEvent is never null in a scene: unset ones get an empty event.</summary>
-        private static void FillEvents(Component component)
-        {
-            for (Type type = component?.GetType(); type != null && type != typeof(MonoBehaviour); type = type.BaseType)
-            {
-                foreach (FieldInfo field in type.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
-                {
-                    if (typeof(UnityEventBase).IsAssignableFrom(field.FieldType) && field.GetValue(component) == null)
-                    {
-                        field.SetValue(component, Activator.CreateInstance(field.FieldType));
-                    }
-                }
-            }
         }
     }
 }
