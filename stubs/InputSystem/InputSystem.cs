@@ -54,7 +54,6 @@ namespace UnityEngine.InputSystem
         internal static int s_SettingsVersion;
         private static readonly List<PendingEvent> s_Queue = new List<PendingEvent>();
         private static int s_LastFrame = -1;
-        private static int s_NextDeviceId = 1;
         private static bool s_Updating;
         private static bool s_Evaluating;
         private static bool s_Dirty;
@@ -105,10 +104,6 @@ namespace UnityEngine.InputSystem
                 return;
             }
             device.m_Name = UniqueName(device.m_Name);
-            if (device.m_DeviceId == 0)
-            {
-                device.m_DeviceId = s_NextDeviceId++;
-            }
             device.m_Added = true;
             Array.Copy(device.m_State, device.m_FrameStart, device.m_State.Length);
             device.m_FrameStartFrame = s_LastFrame;
@@ -303,7 +298,6 @@ namespace UnityEngine.InputSystem
         {
             BeginFrameIfNeeded();
             write(device.m_State);
-            device.m_LastEventFrame = Time.frameCount;
             device.m_LastUpdateTime = Time.realtimeSinceStartupAsDouble;
             device.MakeCurrent();
             foreach (InputActionRebindingExtensions.RebindingOperation operation in s_Rebinds.ToArray())

@@ -147,14 +147,6 @@ namespace UnityEngine.Playables
             }
         }
 
-        public void Resume()
-        {
-            if (graphId != 0)
-            {
-                playState = PlayState.Playing;
-            }
-        }
-
         // Destroys the graph and goes back to time 0.
         public void Stop()
         {

@@ -48,16 +48,6 @@ namespace TMPro
         [SerializeField]
         private DropdownEvent m_OnValueChanged = new DropdownEvent();
 
-        public TMP_Text captionText
-        {
-            get { return m_CaptionText; }
-            set
-            {
-                m_CaptionText = value;
-                RefreshShownValue();
-            }
-        }
-
         public List<OptionData> options
         {
             get { return m_Options; }

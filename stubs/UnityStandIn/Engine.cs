@@ -95,17 +95,6 @@ namespace UnityStandIn
             StandInLoop.DestroyScene();
         }
 
-        public static void SendApplicationFocus(bool hasFocus)
-        {
-            Application.isFocused = hasFocus;
-            StandInLoop.SendToAllBehaviours("OnApplicationFocus", hasFocus);
-        }
-
-        public static void SendApplicationPause(bool pauseStatus)
-        {
-            StandInLoop.SendToAllBehaviours("OnApplicationPause", pauseStatus);
-        }
-
         // One frame of the player loop.
         public static void Frame()
         {

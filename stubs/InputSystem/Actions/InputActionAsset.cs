@@ -11,8 +11,6 @@ namespace UnityEngine.InputSystem
 {
     public class InputActionAsset : ScriptableObject, IInputActionCollection2
     {
-        public const string Extension = "inputactions";
-
         [SerializeField] internal InputActionMap[] m_ActionMaps = new InputActionMap[0];
         [SerializeField] internal InputControlScheme[] m_ControlSchemes = new InputControlScheme[0];
 
@@ -28,15 +26,6 @@ namespace UnityEngine.InputSystem
             InputActionAsset asset = CreateInstance<InputActionAsset>();
             asset.LoadFromJson(json);
             return asset;
-        }
-
-        public ReadOnlyArray<InputActionMap> actionMaps
-        {
-            get
-            {
-                FixUp();
-                return new ReadOnlyArray<InputActionMap>(m_ActionMaps);
-            }
         }
 
         public ReadOnlyArray<InputControlScheme> controlSchemes
@@ -181,24 +170,6 @@ namespace UnityEngine.InputSystem
                 offset += map.bindings.Count;
             }
             action = null;
-            return -1;
-        }
-
-        public InputControlScheme? FindControlScheme(string schemeName)
-        {
-            int index = FindControlSchemeIndex(schemeName);
-            return index >= 0 ? m_ControlSchemes[index] : (InputControlScheme?)null;
-        }
-
-        public int FindControlSchemeIndex(string schemeName)
-        {
-            for (int i = 0; i < m_ControlSchemes.Length; i++)
-            {
-                if (string.Equals(m_ControlSchemes[i].name, schemeName, StringComparison.OrdinalIgnoreCase))
-                {
-                    return i;
-                }
-            }
             return -1;
         }
 

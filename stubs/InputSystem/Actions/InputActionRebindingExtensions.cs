@@ -38,23 +38,6 @@ namespace UnityEngine.InputSystem
             return GetBindingIndex(action, mask);
         }
 
-        public static int GetBindingIndexForControl(this InputAction action, InputControl control)
-        {
-            if (action == null)
-            {
-                throw new ArgumentNullException(nameof(action));
-            }
-            for (int i = 0; i < action.m_Bindings.Length; i++)
-            {
-                InputBinding binding = action.m_Bindings[i];
-                if (!binding.isComposite && InputControlPath.Matches(binding.effectivePath, control))
-                {
-                    return i;
-                }
-            }
-            return -1;
-        }
-
         // ---- display strings ----
 
         public static string GetBindingDisplayString(this InputAction action, InputBinding.DisplayStringOptions options = 0, string group = null)
@@ -578,12 +561,6 @@ namespace UnityEngine.InputSystem
                 return this;
             }
 
-            public RebindingOperation WithBindingGroup(string group)
-            {
-                m_BindingGroup = group;
-                return this;
-            }
-
             public RebindingOperation WithExpectedControlType(string layoutName)
             {
                 m_ExpectedControlType = layoutName;
@@ -620,13 +597,6 @@ namespace UnityEngine.InputSystem
                 return this;
             }
 
-            // After a match, waits this long for a better one before completing.
-            public RebindingOperation OnMatchWaitForAnother(float seconds)
-            {
-                m_WaitSeconds = seconds;
-                return this;
-            }
-
             public RebindingOperation OnComplete(Action<RebindingOperation> callback)
             {
                 m_OnComplete = callback;
@@ -636,12 +606,6 @@ namespace UnityEngine.InputSystem
             public RebindingOperation OnCancel(Action<RebindingOperation> callback)
             {
                 m_OnCancel = callback;
-                return this;
-            }
-
-            public RebindingOperation OnPotentialMatch(Action<RebindingOperation> callback)
-            {
-                m_OnPotentialMatch = callback;
                 return this;
             }
 

@@ -145,16 +145,6 @@ namespace UnityEngine.InputSystem
             get { return m_OverridePath != null || m_OverrideInteractions != null || m_OverrideProcessors != null; }
         }
 
-        public static InputBinding MaskByGroup(string group)
-        {
-            return new InputBinding { groups = group };
-        }
-
-        public static InputBinding MaskByGroups(params string[] groups)
-        {
-            return new InputBinding { groups = string.Join(Separator.ToString(), groups) };
-        }
-
         // Used as a mask: every field set here must match the binding (groups: any one of the groups).
         public bool Matches(InputBinding binding)
         {

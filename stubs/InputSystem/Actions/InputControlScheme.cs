@@ -1,6 +1,5 @@
 // Stand-in for UnityEngine.InputSystem.InputControlScheme: a named binding group and the devices it needs.
 using System;
-using UnityEngine.InputSystem.Utilities;
 
 namespace UnityEngine.InputSystem
 {
@@ -26,27 +25,6 @@ namespace UnityEngine.InputSystem
         public string bindingGroup
         {
             get { return m_BindingGroup; }
-        }
-
-        public ReadOnlyArray<DeviceRequirement> deviceRequirements
-        {
-            get { return new ReadOnlyArray<DeviceRequirement>(m_DeviceRequirements ?? new DeviceRequirement[0]); }
-        }
-
-        public bool SupportsDevice(InputDevice device)
-        {
-            if (device == null || m_DeviceRequirements == null)
-            {
-                return false;
-            }
-            foreach (DeviceRequirement requirement in m_DeviceRequirements)
-            {
-                if (InputControlPath.MatchesPrefix(requirement.controlPath, device))
-                {
-                    return true;
-                }
-            }
-            return false;
         }
 
         public override string ToString()

@@ -159,12 +159,6 @@ namespace UnityEngine.InputSystem
             m_HighFrequencyMotorSpeed = Mathf.Clamp01(highFrequency);
         }
 
-        public virtual void ResetHaptics()
-        {
-            m_LowFrequencyMotorSpeed = 0f;
-            m_HighFrequencyMotorSpeed = 0f;
-        }
-
         // ---- stand-in only: the motor speeds last set, and feeding the gamepad (applied by the next InputSystem.Update) ----
 
         public float StandInLowFrequencyMotorSpeed
@@ -190,21 +184,6 @@ namespace UnityEngine.InputSystem
         public void SetLeftStick(Vector2 value)
         {
             SetValue(leftStick, value);
-        }
-
-        public void SetRightStick(Vector2 value)
-        {
-            SetValue(rightStick, value);
-        }
-
-        public void SetLeftTrigger(float value)
-        {
-            SetValue(leftTrigger, value);
-        }
-
-        public void SetRightTrigger(float value)
-        {
-            SetValue(rightTrigger, value);
         }
 
         private ButtonControl Button(string name, string display, string shortName, params string[] aliases)

@@ -2,7 +2,6 @@
 using System;
 using System.Collections.Generic;
 using UnityEngine.InputSystem.Controls;
-using UnityEngine.InputSystem.Utilities;
 
 namespace UnityEngine.InputSystem
 {
@@ -11,24 +10,17 @@ namespace UnityEngine.InputSystem
         internal float[] m_State = new float[0];
         internal float[] m_FrameStart = new float[0];
         internal int m_FrameStartFrame = -1;
-        internal int m_LastEventFrame = -1;
         internal double m_LastUpdateTime;
         internal readonly List<InputControl> m_AllControls = new List<InputControl>();
         internal readonly List<int> m_ResetIndices = new List<int>();
         internal bool m_Added;
         internal bool m_Native;
-        internal int m_DeviceId;
 
         public InputDevice()
         {
             m_Device = this;
             m_Layout = "InputDevice";
             m_Name = "InputDevice";
-        }
-
-        public int deviceId
-        {
-            get { return m_DeviceId; }
         }
 
         public bool added
@@ -44,21 +36,6 @@ namespace UnityEngine.InputSystem
         public bool native
         {
             get { return m_Native; }
-        }
-
-        public ReadOnlyArray<InputControl> allControls
-        {
-            get { return new ReadOnlyArray<InputControl>(m_AllControls.ToArray()); }
-        }
-
-        public bool wasUpdatedThisFrame
-        {
-            get { return m_LastEventFrame == Time.frameCount; }
-        }
-
-        public double lastUpdateTime
-        {
-            get { return m_LastUpdateTime; }
         }
 
         public override Type valueType

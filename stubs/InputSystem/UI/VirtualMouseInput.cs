@@ -36,18 +36,6 @@ namespace UnityEngine.InputSystem.UI
             set { m_StickAction = value; }
         }
 
-        public InputActionProperty leftButtonAction
-        {
-            get { return m_LeftButtonAction; }
-            set { m_LeftButtonAction = value; }
-        }
-
-        public InputActionProperty rightButtonAction
-        {
-            get { return m_RightButtonAction; }
-            set { m_RightButtonAction = value; }
-        }
-
         public Mouse virtualMouse
         {
             get { return m_VirtualMouse; }

@@ -77,7 +77,6 @@ namespace UnityEngine
         {
             public AnimatorControllerParameterType type;
             public float number;
-            public int integer;
             public bool flag;
         }
 
@@ -163,19 +162,6 @@ namespace UnityEngine
             Ensure();
             Value value;
             return values.TryGetValue(name, out value) ? value.number : 0f;
-        }
-
-        public void SetInteger(string name, int value)
-        {
-            Ensure();
-            Slot(name, AnimatorControllerParameterType.Int).integer = value;
-        }
-
-        public int GetInteger(string name)
-        {
-            Ensure();
-            Value value;
-            return values.TryGetValue(name, out value) ? value.integer : 0;
         }
 
         // A trigger stays set (GetBool reads it) until a transition uses it or ResetTrigger clears it.

@@ -1,4 +1,4 @@
-// Stand-in-only helpers (not a Unity API): make the animation assets a project would hold (clips, controllers with states, parameters and transitions) and fill legacy Animation components.
+// Stand-in-only helpers (not a Unity API): make the animation assets a project would hold (clips, controllers with states) and fill legacy Animation components.
 using UnityEngine;
 
 namespace UnityStandIn
@@ -43,45 +43,6 @@ namespace UnityStandIn
             {
                 controller.clips.Add(clip);
             }
-        }
-
-        public static void SetDefaultState(RuntimeAnimatorController controller, string stateName)
-        {
-            controller.defaultState = stateName;
-        }
-
-        // The parameters Animator.parameters lists; any other name can still be set and read.
-        public static void AddParameter(RuntimeAnimatorController controller, string name, AnimatorControllerParameterType type)
-        {
-            foreach (RuntimeAnimatorController.Parameter parameter in controller.parameters)
-            {
-                if (parameter.name == name)
-                {
-                    parameter.type = type;
-                    return;
-                }
-            }
-            controller.parameters.Add(new RuntimeAnimatorController.Parameter { name = name, type = type });
-        }
-
-        // From fromState (null: any state) to toState when the trigger or bool parameter named by
-        // condition is set (a trigger is used up); with no condition, once fromState has played through.
-        // Transitions are tried in the order added, one a frame.
-        public static void AddTransition(RuntimeAnimatorController controller, string fromState, string toState, string condition = null)
-        {
-            controller.transitions.Add(new RuntimeAnimatorController.Transition { from = fromState, to = toState, condition = condition });
-        }
-
-        // Its OnStateExit is called when an Animator leaves the state.
-        public static void AddBehaviour(RuntimeAnimatorController controller, string stateName, StateMachineBehaviour behaviour)
-        {
-            RuntimeAnimatorController.State state = controller.FindState(stateName);
-            if (state == null)
-            {
-                AddState(controller, stateName, null);
-                state = controller.FindState(stateName);
-            }
-            state.behaviours.Add(behaviour);
         }
 
         // Adds a clip as a state of a legacy Animation, named after the clip (as its inspector list does).

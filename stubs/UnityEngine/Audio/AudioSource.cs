@@ -191,11 +191,6 @@ namespace UnityEngine
             }
         }
 
-        public void UnPause()
-        {
-            paused = false;
-        }
-
         public void SetCustomCurve(AudioSourceCurveType type, AnimationCurve curve)
         {
             customCurves[type] = curve;

@@ -33,8 +33,6 @@ namespace UnityEngine
 
         public static bool isPlaying { get; internal set; }
 
-        public static bool isFocused { get; internal set; } = true;
-
         public static int targetFrameRate { get; set; } = -1;
 
         public static RuntimePlatform platform
@@ -72,11 +70,6 @@ namespace UnityEngine
         public static string persistentDataPath
         {
             get { return Folder(Path.Combine(StandInRoot, "Persistent")); }
-        }
-
-        public static string streamingAssetsPath
-        {
-            get { return Folder(Path.Combine(StandInRoot, "Data", "StreamingAssets")); }
         }
 
         public static void OpenURL(string url)

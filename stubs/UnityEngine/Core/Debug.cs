@@ -16,11 +16,6 @@ namespace UnityEngine
     {
         public static bool developerConsoleVisible { get; set; }
 
-        public static bool isDebugBuild
-        {
-            get { return false; }
-        }
-
         private static string Text(object message)
         {
             return message == null ? "Null" : message.ToString();

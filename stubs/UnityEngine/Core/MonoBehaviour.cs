@@ -106,10 +106,5 @@ namespace UnityEngine
         {
             return StandInLoop.IsInvoking(this, methodName);
         }
-
-        public static void print(object message)
-        {
-            Debug.Log(message);
-        }
     }
 }

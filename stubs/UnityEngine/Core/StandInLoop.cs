@@ -131,24 +131,6 @@ namespace UnityEngine
             return null;
         }
 
-        internal static int RootIndex(Transform transform)
-        {
-            int index = 0;
-            foreach (GameObject go in gameObjects)
-            {
-                if (go.isDestroyed || go.transformComponent.parentTransform != null)
-                {
-                    continue;
-                }
-                if (go.transformComponent == transform)
-                {
-                    return index;
-                }
-                index++;
-            }
-            return 0;
-        }
-
         // ---- life cycle ----
 
         internal static void Activate(MonoBehaviour behaviour)
@@ -931,7 +913,6 @@ namespace UnityEngine
             exitCode = 0;
             Time.ResetClock();
             Application.isPlaying = false;
-            Application.isFocused = true;
             Application.targetFrameRate = -1;
             Application.ClearEvents();
         }

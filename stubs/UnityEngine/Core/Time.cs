@@ -4,10 +4,8 @@ namespace UnityEngine
     public static partial class Time
     {
         internal static double timeValue;
-        internal static double unscaledTimeValue;
         internal static double realtimeValue;
         internal static double fixedTimeValue;
-        internal static double levelLoadTime;
         internal static float deltaTimeValue;
         internal static float unscaledDeltaTimeValue;
         internal static int frameCountValue;
@@ -35,16 +33,6 @@ namespace UnityEngine
             get { return inFixedStep ? fixedTimeValue : timeValue; }
         }
 
-        public static float unscaledTime
-        {
-            get { return (float)unscaledTimeValue; }
-        }
-
-        public static float fixedTime
-        {
-            get { return (float)fixedTimeValue; }
-        }
-
         public static float timeScale
         {
             get { return timeScaleValue; }
@@ -62,31 +50,10 @@ namespace UnityEngine
             get { return frameCountValue; }
         }
 
-        public static bool inFixedTimeStep
-        {
-            get { return inFixedStep; }
-        }
-
         // The stand-in's real time is simulated: it advances by the unscaled frame time.
-        public static float realtimeSinceStartup
-        {
-            get { return (float)realtimeValue; }
-        }
-
         public static double realtimeSinceStartupAsDouble
         {
             get { return realtimeValue; }
-        }
-
-        public static float timeSinceLevelLoad
-        {
-            get { return (float)(timeAsDouble - levelLoadTime); }
-        }
-
-        // Called by a scene manager stand-in when a scene has loaded.
-        internal static void MarkLevelLoaded()
-        {
-            levelLoadTime = timeValue;
         }
 
         internal static void Advance(float frameTime)
@@ -95,17 +62,14 @@ namespace UnityEngine
             unscaledDeltaTimeValue = frameTime;
             deltaTimeValue = frameTime * timeScaleValue;
             timeValue += deltaTimeValue;
-            unscaledTimeValue += frameTime;
             realtimeValue += frameTime;
         }
 
         internal static void ResetClock()
         {
             timeValue = 0.0;
-            unscaledTimeValue = 0.0;
             realtimeValue = 0.0;
             fixedTimeValue = 0.0;
-            levelLoadTime = 0.0;
             deltaTimeValue = 0f;
             unscaledDeltaTimeValue = 0f;
             frameCountValue = 0;

@@ -1,5 +1,4 @@
 // Stand-in for UnityEngine.Transform: the hierarchy with local and world position, rotation and scale.
-using System;
 using System.Collections;
 using System.Collections.Generic;
 
@@ -276,13 +275,6 @@ namespace UnityEngine
             }
         }
 
-        public void RotateAround(Vector3 point, Vector3 axis, float angle)
-        {
-            Quaternion delta = Quaternion.AngleAxis(angle, axis);
-            position = point + delta * (position - point);
-            rotation = delta * rotation;
-        }
-
         public void LookAt(Transform target)
         {
             LookAt(target.position, Vector3.up);
@@ -417,14 +409,6 @@ namespace UnityEngine
             }
         }
 
-        public void DetachChildren()
-        {
-            foreach (Transform child in children.ToArray())
-            {
-                child.SetParent(null, true);
-            }
-        }
-
         public bool IsChildOf(Transform parent)
         {
             for (Transform t = this; t != null; t = t.parentTransform)
@@ -466,36 +450,6 @@ namespace UnityEngine
                 current = next;
             }
             return current;
-        }
-
-        public int GetSiblingIndex()
-        {
-            if (parentTransform != null)
-            {
-                return parentTransform.children.IndexOf(this);
-            }
-            return StandInLoop.RootIndex(this);
-        }
-
-        public void SetSiblingIndex(int index)
-        {
-            if (parentTransform == null)
-            {
-                return;
-            }
-            List<Transform> siblings = parentTransform.children;
-            siblings.Remove(this);
-            siblings.Insert(Math.Max(0, Math.Min(index, siblings.Count)), this);
-        }
-
-        public void SetAsFirstSibling()
-        {
-            SetSiblingIndex(0);
-        }
-
-        public void SetAsLastSibling()
-        {
-            SetSiblingIndex(int.MaxValue);
         }
     }
 }

@@ -47,11 +47,6 @@ namespace UnityEngine.Events
         {
             return Listeners.ToArray();
         }
-
-        public void RemoveAllListeners()
-        {
-            Listeners.Clear();
-        }
     }
 
     [Serializable]

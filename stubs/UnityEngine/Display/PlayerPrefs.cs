@@ -72,16 +72,6 @@ namespace UnityEngine
             return Store().ContainsKey(key);
         }
 
-        public static void DeleteKey(string key)
-        {
-            Store().Remove(key);
-        }
-
-        public static void DeleteAll()
-        {
-            Store().Clear();
-        }
-
         // One line an entry: type letter, key and value, the last two URI-escaped.
         public static void Save()
         {

@@ -36,11 +36,6 @@ namespace UnityEngine
             set { fullScreenMode = value ? FullScreenMode.FullScreenWindow : FullScreenMode.Windowed; }
         }
 
-        public static float dpi
-        {
-            get { return 96f; }
-        }
-
         // In a window: the desktop's mode; full screen: the game's own mode.
         public static Resolution currentResolution
         {

@@ -19,8 +19,6 @@ namespace UnityEngine
         private static bool s_Visible = true;
         private static CursorLockMode s_LockState;
         private static Texture2D s_Texture;
-        private static Vector2 s_Hotspot;
-        private static CursorMode s_Mode;
 
         public static bool visible
         {
@@ -37,8 +35,6 @@ namespace UnityEngine
         public static void SetCursor(Texture2D texture, Vector2 hotspot, CursorMode cursorMode)
         {
             s_Texture = texture;
-            s_Hotspot = hotspot;
-            s_Mode = cursorMode;
         }
 
         // ---- stand-in only: what SetCursor was last given (null texture: the system arrow) ----
@@ -48,23 +44,11 @@ namespace UnityEngine
             get { return s_Texture; }
         }
 
-        public static Vector2 StandInHotspot
-        {
-            get { return s_Hotspot; }
-        }
-
-        public static CursorMode StandInCursorMode
-        {
-            get { return s_Mode; }
-        }
-
         internal static void ResetState()
         {
             s_Visible = true;
             s_LockState = CursorLockMode.None;
             s_Texture = null;
-            s_Hotspot = Vector2.zero;
-            s_Mode = CursorMode.Auto;
         }
     }
 }

@@ -46,28 +46,10 @@ namespace UnityEngine
             }
         }
 
-        public static bool GetKey(KeyCode key)
-        {
-            ButtonControl control = Control(key);
-            return control != null && control.isPressed;
-        }
-
         public static bool GetKeyDown(KeyCode key)
         {
             ButtonControl control = Control(key);
             return control != null && control.wasPressedThisFrame;
-        }
-
-        public static bool GetKeyUp(KeyCode key)
-        {
-            ButtonControl control = Control(key);
-            return control != null && control.wasReleasedThisFrame;
-        }
-
-        public static bool GetMouseButton(int button)
-        {
-            ButtonControl control = MouseButton(button);
-            return control != null && control.isPressed;
         }
 
         public static bool GetMouseButtonDown(int button)

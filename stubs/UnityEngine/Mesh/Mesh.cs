@@ -1,4 +1,4 @@
-// Stand-in for UnityEngine.Mesh: vertices, triangles, uvs, normals and tangents kept in arrays, with bounds and normals recalculated for real.
+// Stand-in for UnityEngine.Mesh: vertices, triangles, uvs, normals and tangents kept in arrays, with bounds recalculated for real.
 using System;
 
 namespace UnityEngine
@@ -111,11 +111,6 @@ namespace UnityEngine
 
         public Bounds bounds { get; set; }
 
-        public int vertexCount
-        {
-            get { return vertexArray.Length; }
-        }
-
         public void RecalculateBounds()
         {
             if (vertexArray.Length == 0)
@@ -129,27 +124,6 @@ namespace UnityEngine
                 b.Encapsulate(vertexArray[i]);
             }
             bounds = b;
-        }
-
-        // Each vertex gets the area-weighted average of the normals of the triangles that use it.
-        public void RecalculateNormals()
-        {
-            Vector3[] sums = new Vector3[vertexArray.Length];
-            for (int t = 0; t + 2 < triangleArray.Length; t += 3)
-            {
-                int a = triangleArray[t];
-                int b = triangleArray[t + 1];
-                int c = triangleArray[t + 2];
-                Vector3 n = Vector3.Cross(vertexArray[b] - vertexArray[a], vertexArray[c] - vertexArray[a]);
-                sums[a] += n;
-                sums[b] += n;
-                sums[c] += n;
-            }
-            for (int i = 0; i < sums.Length; i++)
-            {
-                sums[i] = sums[i].normalized;
-            }
-            normalArray = sums;
         }
 
         // Read without copying, for the colliders.

@@ -1,14 +1,7 @@
-// Stand-in for UnityEngine.Profiling.Profiler: samples are not recorded.
+// Stand-in for UnityEngine.Profiling.Profiler: empty, as the game's scripts only import its namespace.
 namespace UnityEngine.Profiling
 {
     public static class Profiler
     {
-        public static void BeginSample(string name)
-        {
-        }
-
-        public static void EndSample()
-        {
-        }
     }
 }

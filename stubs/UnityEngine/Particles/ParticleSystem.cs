@@ -158,11 +158,6 @@ namespace UnityEngine
             get { return playing && !paused; }
         }
 
-        public bool isStopped
-        {
-            get { return !playing && !paused; }
-        }
-
         // Particles emitted since the last Clear; they never die, as nothing is simulated.
         public int particleCount
         {

@@ -32,8 +32,6 @@ namespace UnityEngine
 
         public Vector3 velocity { get; set; }
 
-        public Vector3 angularVelocity { get; set; }
-
         public float mass
         {
             get { return bodyMass; }
@@ -58,16 +56,6 @@ namespace UnityEngine
             velocity += Constrain(VelocityChange(force, mode), RigidbodyConstraints.FreezePositionX);
         }
 
-        // Torque acts on a unit inertia tensor here (the shape's inertia is not known).
-        public void AddTorque(Vector3 torque, ForceMode mode = ForceMode.Force)
-        {
-            if (isKinematic)
-            {
-                return;
-            }
-            angularVelocity += Constrain(VelocityChange(torque, mode), RigidbodyConstraints.FreezeRotationX);
-        }
-
         // Pushes away from the explosion (lowered by upwardsModifier), fading linearly to nothing at the radius;
         // a radius of 0 pushes with the full force at any distance.
         public void AddExplosionForce(float explosionForce, Vector3 explosionPosition, float explosionRadius, float upwardsModifier = 0f, ForceMode mode = ForceMode.Force)
@@ -82,16 +70,6 @@ namespace UnityEngine
             Vector3 direction = (position - from).normalized;
             float falloff = explosionRadius > 0f ? 1f - distance / explosionRadius : 1f;
             AddForce(direction * (explosionForce * falloff), mode);
-        }
-
-        public void MovePosition(Vector3 position)
-        {
-            transform.position = position;
-        }
-
-        public void MoveRotation(Quaternion rot)
-        {
-            transform.rotation = rot;
         }
 
         private Vector3 VelocityChange(Vector3 amount, ForceMode mode)

@@ -162,8 +162,6 @@ namespace UnityEngine
 
         public Color color { get; set; } = Color.white;
 
-        public bool flipX { get; set; }
-
         internal override Bounds LocalBounds
         {
             get { return sprite != null ? sprite.bounds : base.LocalBounds; }

@@ -87,16 +87,6 @@ namespace UnityEngine
             Write(Wrap(y, texHeight) * texWidth + Wrap(x, texWidth), color);
         }
 
-        public Color[] GetPixels()
-        {
-            Color[] colors = new Color[texWidth * texHeight];
-            for (int i = 0; i < colors.Length; i++)
-            {
-                colors[i] = Read(i);
-            }
-            return colors;
-        }
-
         public void SetPixels(Color[] colors)
         {
             CheckArrayLength(colors);

@@ -13,11 +13,6 @@ namespace UnityEngine
             allowSceneActivation = true;
         }
 
-        public bool isDone
-        {
-            get { return done; }
-        }
-
         // 0.9 once loaded and waiting for activation, 1 when done.
         public float progress { get; internal set; }
 

@@ -33,15 +33,6 @@ namespace UnityEngine.SceneManagement
             }
         }
 
-        public bool isLoaded
-        {
-            get
-            {
-                SceneManager.SceneInfo info = SceneManager.Info(handleValue);
-                return info != null && info.loaded;
-            }
-        }
-
         public bool IsValid()
         {
             return SceneManager.Info(handleValue) != null;

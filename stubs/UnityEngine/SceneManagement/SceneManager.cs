@@ -13,7 +13,6 @@ namespace UnityEngine.SceneManagement
         {
             internal readonly string name;
             internal readonly int buildIndex;
-            internal bool loaded = true;
 
             internal SceneInfo(string name, int buildIndex)
             {
@@ -185,12 +184,10 @@ namespace UnityEngine.SceneManagement
                 {
                     if (entry.Key != loaded.handle)
                     {
-                        entry.Value.loaded = false;
                         unloaded.Add(entry.Key);
                     }
                 }
                 activeHandle = loaded.handle;
-                Time.MarkLevelLoaded();
                 foreach (int handle in unloaded)
                 {
                     Raise(sceneUnloaded, h => h(new Scene(handle)));

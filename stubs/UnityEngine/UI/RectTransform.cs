@@ -24,26 +24,6 @@ namespace UnityEngine
             }
         }
 
-        public Vector2 anchorMin
-        {
-            get
-            {
-                Canvas.DriveRootOf(this);
-                return anchorMinValue;
-            }
-            set { ChangeLayout(() => anchorMinValue = value); }
-        }
-
-        public Vector2 anchorMax
-        {
-            get
-            {
-                Canvas.DriveRootOf(this);
-                return anchorMaxValue;
-            }
-            set { ChangeLayout(() => anchorMaxValue = value); }
-        }
-
         public Vector2 sizeDelta
         {
             get

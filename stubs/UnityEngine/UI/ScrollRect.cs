@@ -28,22 +28,6 @@ namespace UnityEngine.UI
             set { m_Viewport = value; }
         }
 
-        public Vector2 normalizedPosition
-        {
-            get { return new Vector2(horizontalNormalizedPosition, verticalNormalizedPosition); }
-            set
-            {
-                SetNormalizedPosition(value.x, 0);
-                SetNormalizedPosition(value.y, 1);
-            }
-        }
-
-        public float horizontalNormalizedPosition
-        {
-            get { return GetNormalizedPosition(0); }
-            set { SetNormalizedPosition(value, 0); }
-        }
-
         public float verticalNormalizedPosition
         {
             get { return GetNormalizedPosition(1); }

@@ -78,11 +78,6 @@ namespace UnityEngine.UI
             set { m_OnValueChanged = value; }
         }
 
-        public virtual void SetValueWithoutNotify(float input)
-        {
-            Set(input, false);
-        }
-
         private float ClampValue(float input)
         {
             float clamped = Mathf.Clamp(input, m_MinValue, m_MaxValue);

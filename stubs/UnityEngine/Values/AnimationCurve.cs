@@ -118,17 +118,6 @@ namespace UnityEngine
                 new Keyframe(timeEnd, valueEnd, tangent, 0f));
         }
 
-        public static AnimationCurve EaseInOut(float timeStart, float valueStart, float timeEnd, float valueEnd)
-        {
-            if (timeStart == timeEnd)
-            {
-                return new AnimationCurve(new Keyframe(timeStart, valueStart));
-            }
-            return new AnimationCurve(
-                new Keyframe(timeStart, valueStart, 0f, 0f),
-                new Keyframe(timeEnd, valueEnd, 0f, 0f));
-        }
-
         public static AnimationCurve Constant(float timeStart, float timeEnd, float value)
         {
             return Linear(timeStart, value, timeEnd, value);

@@ -91,16 +91,6 @@ namespace UnityEngine
                 && aMin.z <= bMax.z && aMax.z >= bMin.z;
         }
 
-        public Vector3 ClosestPoint(Vector3 point)
-        {
-            Vector3 lo = min;
-            Vector3 hi = max;
-            return new Vector3(
-                Mathf.Clamp(point.x, lo.x, hi.x),
-                Mathf.Clamp(point.y, lo.y, hi.y),
-                Mathf.Clamp(point.z, lo.z, hi.z));
-        }
-
         public bool IntersectRay(Ray ray)
         {
             return IntersectRay(ray, out _);

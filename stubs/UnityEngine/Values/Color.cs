@@ -37,9 +37,6 @@ namespace UnityEngine
         public static Color black => new Color(0f, 0f, 0f, 1f);
         public static Color yellow => new Color(1f, 0.92156863f, 0.015686275f, 1f);
         public static Color cyan => new Color(0f, 1f, 1f, 1f);
-        public static Color magenta => new Color(1f, 0f, 1f, 1f);
-        public static Color gray => new Color(0.5f, 0.5f, 0.5f, 1f);
-        public static Color grey => new Color(0.5f, 0.5f, 0.5f, 1f);
         public static Color clear => new Color(0f, 0f, 0f, 0f);
 
         public static Color Lerp(Color a, Color b, float t)
@@ -50,45 +47,6 @@ namespace UnityEngine
         public static Color LerpUnclamped(Color a, Color b, float t)
         {
             return new Color(a.r + (b.r - a.r) * t, a.g + (b.g - a.g) * t, a.b + (b.b - a.b) * t, a.a + (b.a - a.a) * t);
-        }
-
-        public static void RGBToHSV(Color rgbColor, out float H, out float S, out float V)
-        {
-            float max = Math.Max(rgbColor.r, Math.Max(rgbColor.g, rgbColor.b));
-            float min = Math.Min(rgbColor.r, Math.Min(rgbColor.g, rgbColor.b));
-            float delta = max - min;
-            V = max;
-            if (max <= 0f)
-            {
-                H = 0f;
-                S = 0f;
-                return;
-            }
-            S = delta / max;
-            if (delta <= 0f)
-            {
-                H = 0f;
-                return;
-            }
-            float h;
-            if (max == rgbColor.r)
-            {
-                h = (rgbColor.g - rgbColor.b) / delta;
-            }
-            else if (max == rgbColor.g)
-            {
-                h = 2f + (rgbColor.b - rgbColor.r) / delta;
-            }
-            else
-            {
-                h = 4f + (rgbColor.r - rgbColor.g) / delta;
-            }
-            h /= 6f;
-            if (h < 0f)
-            {
-                h += 1f;
-            }
-            H = h;
         }
 
         public static Color HSVToRGB(float H, float S, float V)

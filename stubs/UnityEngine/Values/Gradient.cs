@@ -18,24 +18,6 @@ namespace UnityEngine
             new GradientAlphaKey(1f, 1f)
         };
 
-        public GradientColorKey[] colorKeys
-        {
-            get => (GradientColorKey[])m_ColorKeys.Clone();
-            set => m_ColorKeys = SortColorKeys(value);
-        }
-
-        public GradientAlphaKey[] alphaKeys
-        {
-            get => (GradientAlphaKey[])m_AlphaKeys.Clone();
-            set => m_AlphaKeys = SortAlphaKeys(value);
-        }
-
-        public void SetKeys(GradientColorKey[] colorKeys, GradientAlphaKey[] alphaKeys)
-        {
-            m_ColorKeys = SortColorKeys(colorKeys);
-            m_AlphaKeys = SortAlphaKeys(alphaKeys);
-        }
-
         public Color Evaluate(float time)
         {
             Color color = EvaluateColor(time);
@@ -91,20 +73,6 @@ namespace UnityEngine
                 }
             }
             return keys[keys.Length - 1].alpha;
-        }
-
-        private static GradientColorKey[] SortColorKeys(GradientColorKey[] keys)
-        {
-            GradientColorKey[] copy = (GradientColorKey[])(keys ?? Array.Empty<GradientColorKey>()).Clone();
-            Array.Sort(copy, (a, b) => a.time.CompareTo(b.time));
-            return copy;
-        }
-
-        private static GradientAlphaKey[] SortAlphaKeys(GradientAlphaKey[] keys)
-        {
-            GradientAlphaKey[] copy = (GradientAlphaKey[])(keys ?? Array.Empty<GradientAlphaKey>()).Clone();
-            Array.Sort(copy, (a, b) => a.time.CompareTo(b.time));
-            return copy;
         }
     }
 }

@@ -36,11 +36,6 @@ namespace UnityEngine
             return mask;
         }
 
-        public static string LayerToName(int layer)
-        {
-            return Layers.TryGetValue(layer, out string name) ? name : "";
-        }
-
         public static int NameToLayer(string layerName)
         {
             foreach (KeyValuePair<int, string> pair in Layers)

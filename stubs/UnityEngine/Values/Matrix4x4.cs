@@ -1,4 +1,4 @@
-// Stand-in for UnityEngine.Matrix4x4: a 4x4 float matrix (column vectors) for TRS transforms and projection.
+// Stand-in for UnityEngine.Matrix4x4: a 4x4 float matrix (column vectors) for TRS transforms.
 using System;
 using System.Globalization;
 using System.Text;
@@ -149,19 +149,6 @@ namespace UnityEngine
             return m;
         }
 
-        // OpenGL-style projection, as Unity's camera uses: camera looks down -z, depth maps to -1..1.
-        public static Matrix4x4 Perspective(float fov, float aspect, float zNear, float zFar)
-        {
-            float cot = 1f / (float)Math.Tan(fov * Mathf.Deg2Rad * 0.5f);
-            Matrix4x4 m = new Matrix4x4();
-            m.m00 = cot / aspect;
-            m.m11 = cot;
-            m.m22 = (zFar + zNear) / (zNear - zFar);
-            m.m23 = 2f * zFar * zNear / (zNear - zFar);
-            m.m32 = -1f;
-            return m;
-        }
-
         public Matrix4x4 transpose
         {
             get
@@ -218,16 +205,6 @@ namespace UnityEngine
                 }
                 return result;
             }
-        }
-
-        public Vector3 MultiplyPoint(Vector3 point)
-        {
-            float x = m00 * point.x + m01 * point.y + m02 * point.z + m03;
-            float y = m10 * point.x + m11 * point.y + m12 * point.z + m13;
-            float z = m20 * point.x + m21 * point.y + m22 * point.z + m23;
-            float w = m30 * point.x + m31 * point.y + m32 * point.z + m33;
-            w = 1f / w;
-            return new Vector3(x * w, y * w, z * w);
         }
 
         public Vector3 MultiplyPoint3x4(Vector3 point)

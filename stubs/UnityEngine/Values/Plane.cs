@@ -1,4 +1,4 @@
-// Stand-in for UnityEngine.Plane: a plane by unit normal and distance, with ray casts and side tests.
+// Stand-in for UnityEngine.Plane: a plane by unit normal and distance, with ray casts.
 using System;
 using System.Globalization;
 
@@ -32,21 +32,6 @@ namespace UnityEngine
         {
             get => m_Distance;
             set => m_Distance = value;
-        }
-
-        public float GetDistanceToPoint(Vector3 point)
-        {
-            return Vector3.Dot(m_Normal, point) + m_Distance;
-        }
-
-        public bool GetSide(Vector3 point)
-        {
-            return GetDistanceToPoint(point) > 0f;
-        }
-
-        public Vector3 ClosestPointOnPlane(Vector3 point)
-        {
-            return point - m_Normal * GetDistanceToPoint(point);
         }
 
         public bool Raycast(Ray ray, out float enter)

@@ -62,16 +62,6 @@ namespace UnityEngine
             return minInclusive;
         }
 
-        public static Vector2 insideUnitCircle
-        {
-            get
-            {
-                double angle = value * 2.0 * Math.PI;
-                float radius = (float)Math.Sqrt(value);
-                return new Vector2((float)Math.Cos(angle) * radius, (float)Math.Sin(angle) * radius);
-            }
-        }
-
         public static Vector3 onUnitSphere
         {
             get
@@ -82,8 +72,6 @@ namespace UnityEngine
                 return new Vector3((float)Math.Cos(angle) * r, (float)Math.Sin(angle) * r, z);
             }
         }
-
-        public static Vector3 insideUnitSphere => onUnitSphere * (float)Math.Cbrt(value);
 
         public static Quaternion rotation
         {

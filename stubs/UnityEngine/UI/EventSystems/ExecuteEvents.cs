@@ -10,10 +10,6 @@ namespace UnityEngine.EventSystems
 
         public static EventFunction<IPointerEnterHandler> pointerEnterHandler { get; } = (h, e) => h.OnPointerEnter(Validate<PointerEventData>(e));
 
-        public static EventFunction<IPointerExitHandler> pointerExitHandler { get; } = (h, e) => h.OnPointerExit(Validate<PointerEventData>(e));
-
-        public static EventFunction<IPointerDownHandler> pointerDownHandler { get; } = (h, e) => h.OnPointerDown(Validate<PointerEventData>(e));
-
         public static EventFunction<IPointerUpHandler> pointerUpHandler { get; } = (h, e) => h.OnPointerUp(Validate<PointerEventData>(e));
 
         public static EventFunction<IPointerClickHandler> pointerClickHandler { get; } = (h, e) => h.OnPointerClick(Validate<PointerEventData>(e));
@@ -21,8 +17,6 @@ namespace UnityEngine.EventSystems
         public static EventFunction<ISelectHandler> selectHandler { get; } = (h, e) => h.OnSelect(e);
 
         public static EventFunction<IDeselectHandler> deselectHandler { get; } = (h, e) => h.OnDeselect(e);
-
-        public static EventFunction<ISubmitHandler> submitHandler { get; } = (h, e) => h.OnSubmit(e);
 
         public static EventFunction<IMoveHandler> moveHandler { get; } = (h, e) => h.OnMove(Validate<AxisEventData>(e));
 
