@@ -18,8 +18,8 @@ namespace Game.Tests.Libraries
             return block.GetTexture(MaskProperty);
         }
 
-        [Fact]
-        public void MaskedSpriteTakesTheMaskOfTheLayerHoldingItsSortingOrder()
+        // The scene: a mask system drawing masks on layer 8, and the main camera.
+        private static void BootWithSystemAndCamera()
         {
             Engine.Boot();
             var system = new GameObject("System").AddComponent<SpriteAlphaMaskSystem>();
@@ -27,6 +27,12 @@ namespace Game.Tests.Libraries
             var cameraObject = new GameObject("Camera");
             cameraObject.tag = "MainCamera";
             cameraObject.AddComponent<Camera>();
+        }
+
+        [Fact]
+        public void MaskedSpriteTakesTheMaskOfTheLayerHoldingItsSortingOrder()
+        {
+            BootWithSystemAndCamera();
 
             var maskObject = new GameObject("Mask");
             maskObject.AddComponent<SpriteRenderer>();
@@ -60,12 +66,7 @@ namespace Game.Tests.Libraries
         [Fact]
         public void OverlappingMasksSplitIntoLayersAtTheirBounds()
         {
-            Engine.Boot();
-            var system = new GameObject("System").AddComponent<SpriteAlphaMaskSystem>();
-            system.AlphaSpritesLayer = 8;
-            var cameraObject = new GameObject("Camera");
-            cameraObject.tag = "MainCamera";
-            cameraObject.AddComponent<Camera>();
+            BootWithSystemAndCamera();
             foreach (var interval in new[] { new SortingOrderInterval(0, 10), new SortingOrderInterval(5, 20), new SortingOrderInterval(30, 40) })
             {
                 var maskObject = new GameObject("Mask");
