@@ -106,4 +106,14 @@ public class CleanManager : MonoSingleton<CleanManager>
     {
         mousePoint = MonoSingleton<InputManager>.Instance.MousePosition;
     }
+
+    /// <summary>
+    /// Resets the static shutdown flag before scene load so entering play mode without a domain
+    /// reload does not leave it set.
+    /// </summary>
+    [RuntimeInitializeOnLoadMethod(RuntimeInitializeLoadType.SubsystemRegistration)]
+    static void InitStatic()
+    {
+        shuttingDown = false;
+    }
 }

@@ -56,4 +56,14 @@ public class GameManager : MonoSingleton<GameManager>
         EventManager.StopListening(EventName.OnStartClean, OnStartClean);
         EventManager.StopListening(EventName.OnGameClear, OnGameClear);
     }
+
+    /// <summary>
+    /// Resets the static shutdown flag before scene load so entering play mode without a domain
+    /// reload does not leave it set.
+    /// </summary>
+    [RuntimeInitializeOnLoadMethod(RuntimeInitializeLoadType.SubsystemRegistration)]
+    static void InitStatic()
+    {
+        shuttingDown = false;
+    }
 }

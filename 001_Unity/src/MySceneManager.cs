@@ -43,4 +43,14 @@ public class MySceneManager : MonoSingleton<MySceneManager>
     {
         SceneManager.sceneLoaded -= OnSceneLoaded;
     }
+
+    /// <summary>
+    /// Resets the static shutdown flag before scene load so entering play mode without a domain
+    /// reload does not leave it set.
+    /// </summary>
+    [RuntimeInitializeOnLoadMethod(RuntimeInitializeLoadType.SubsystemRegistration)]
+    static void InitStatic()
+    {
+        shuttingDown = false;
+    }
 }

@@ -72,4 +72,14 @@ public class OnboardingManager : MonoSingleton_Destroy<OnboardingManager>
             guide.SetActive(false);
         }
     }
+
+    /// <summary>
+    /// Resets the static shutdown flag before scene load so entering play mode without a domain
+    /// reload does not leave it set.
+    /// </summary>
+    [RuntimeInitializeOnLoadMethod(RuntimeInitializeLoadType.SubsystemRegistration)]
+    static void InitStatic()
+    {
+        shuttingDown = false;
+    }
 }

@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using UnityEngine;
 
 /// <summary>
 /// The stack of open UI panels. Back and Escape close the top one; a null entry stands for a
@@ -69,5 +70,15 @@ public class UIManager : MonoSingleton<UIManager>
     {
         MonoSingleton<InputManager>.Instance?.StopListen(KeyActionType.Back, OnBackInput);
         MonoSingleton<InputManager>.Instance?.StopListen(KeyActionType.Escape, OnBackInput);
+    }
+
+    /// <summary>
+    /// Resets the static shutdown flag before scene load so entering play mode without a domain
+    /// reload does not leave it set.
+    /// </summary>
+    [RuntimeInitializeOnLoadMethod(RuntimeInitializeLoadType.SubsystemRegistration)]
+    static void InitStatic()
+    {
+        shuttingDown = false;
     }
 }
