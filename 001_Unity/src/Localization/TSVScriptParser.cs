@@ -15,8 +15,7 @@ namespace Localization
         {
             var translations = new SerializableDictionary<string, LanguageText>();
 
-            // A manager added from code (a singleton made on first use) has no tables.
-            foreach (TextAsset asset in assets ?? new List<TextAsset>())
+            foreach (TextAsset asset in assets)
             {
                 string[] rows = asset.text.Replace("\r", "").Split('\n');
                 // The first row names the columns.
