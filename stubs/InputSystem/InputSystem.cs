@@ -5,33 +5,6 @@ using UnityEngine.InputSystem.Utilities;
 
 namespace UnityEngine.InputSystem
 {
-    public enum InputDeviceChange
-    {
-        Added,
-        Removed,
-        Disconnected,
-        Reconnected,
-        Enabled,
-        Disabled,
-        UsageChanged,
-        ConfigurationChanged,
-        SoftReset,
-        HardReset
-    }
-
-    public enum InputActionChange
-    {
-        ActionEnabled,
-        ActionDisabled,
-        ActionMapEnabled,
-        ActionMapDisabled,
-        ActionStarted,
-        ActionPerformed,
-        ActionCanceled,
-        BoundControlsAboutToChange,
-        BoundControlsChanged
-    }
-
     public static class InputSystem
     {
         internal const float DefaultButtonPressPoint = 0.5f;
@@ -58,10 +31,6 @@ namespace UnityEngine.InputSystem
         private static bool s_Evaluating;
         private static bool s_Dirty;
         private static bool s_Initialized;
-
-        public static event Action<InputDevice, InputDeviceChange> onDeviceChange;
-
-        public static event Action<object, InputActionChange> onActionChange;
 
         public static event Action onAfterUpdate;
 
@@ -110,7 +79,6 @@ namespace UnityEngine.InputSystem
             s_Devices.Add(device);
             s_DeviceVersion++;
             device.OnAdded();
-            RaiseDeviceChange(device, InputDeviceChange.Added);
             MarkDirty();
         }
 
@@ -124,28 +92,11 @@ namespace UnityEngine.InputSystem
             s_Devices.Remove(device);
             s_DeviceVersion++;
             device.OnRemoved();
-            RaiseDeviceChange(device, InputDeviceChange.Removed);
             MarkDirty();
             EvaluateActions();
         }
 
-        public static TDevice GetDevice<TDevice>()
-            where TDevice : InputDevice
-        {
-            EnsureInitialized();
-            TDevice found = null;
-            foreach (InputDevice device in s_Devices)
-            {
-                TDevice typed = device as TDevice;
-                if (typed != null && (found == null || typed.m_LastUpdateTime >= found.m_LastUpdateTime))
-                {
-                    found = typed;
-                }
-            }
-            return found;
-        }
-
-        // Applies the input queued on the devices, then runs the actions (callbacks, phases, interactions) and rebinds.
+        // Applies the input queued on the devices, then runs the actions (phases, interactions) and rebinds.
         public static void Update()
         {
             EnsureInitialized();
@@ -167,10 +118,6 @@ namespace UnityEngine.InputSystem
                         continue;
                     }
                     ApplyState(pending.device, pending.write);
-                }
-                foreach (InputActionRebindingExtensions.RebindingOperation operation in s_Rebinds.ToArray())
-                {
-                    operation.OnUpdate();
                 }
                 EvaluateActions();
                 Action after = onAfterUpdate;
@@ -248,12 +195,9 @@ namespace UnityEngine.InputSystem
                 device.m_Added = false;
             }
             s_Devices.Clear();
-            Pointer.s_Current = null;
             Mouse.s_CurrentMouse = null;
             Keyboard.s_Current = null;
             Gamepad.s_Current = null;
-            onDeviceChange = null;
-            onActionChange = null;
             onAfterUpdate = null;
             s_LastFrame = -1;
             s_DeviceVersion++;
@@ -298,7 +242,6 @@ namespace UnityEngine.InputSystem
         {
             BeginFrameIfNeeded();
             write(device.m_State);
-            device.m_LastUpdateTime = Time.realtimeSinceStartupAsDouble;
             device.MakeCurrent();
             foreach (InputActionRebindingExtensions.RebindingOperation operation in s_Rebinds.ToArray())
             {
@@ -313,7 +256,7 @@ namespace UnityEngine.InputSystem
             s_Dirty = true;
         }
 
-        // Runs every enabled action against the current state, repeating while callbacks change things.
+        // Runs every enabled action against the current state, repeating while that marks the state dirty again.
         internal static void EvaluateActions()
         {
             if (s_Evaluating)
@@ -342,46 +285,6 @@ namespace UnityEngine.InputSystem
             finally
             {
                 s_Evaluating = false;
-            }
-        }
-
-        internal static void RaiseActionChange(object actionOrMap, InputActionChange change)
-        {
-            Action<object, InputActionChange> handler = onActionChange;
-            if (handler == null)
-            {
-                return;
-            }
-            foreach (Delegate d in handler.GetInvocationList())
-            {
-                try
-                {
-                    ((Action<object, InputActionChange>)d)(actionOrMap, change);
-                }
-                catch (Exception e)
-                {
-                    Debug.LogException(e);
-                }
-            }
-        }
-
-        private static void RaiseDeviceChange(InputDevice device, InputDeviceChange change)
-        {
-            Action<InputDevice, InputDeviceChange> handler = onDeviceChange;
-            if (handler == null)
-            {
-                return;
-            }
-            foreach (Delegate d in handler.GetInvocationList())
-            {
-                try
-                {
-                    ((Action<InputDevice, InputDeviceChange>)d)(device, change);
-                }
-                catch (Exception e)
-                {
-                    Debug.LogException(e);
-                }
             }
         }
 

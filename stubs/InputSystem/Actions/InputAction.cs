@@ -1,4 +1,4 @@
-// Stand-in for UnityEngine.InputSystem.InputAction: an action with bindings, phases, started/performed/canceled callbacks and per-frame queries.
+// Stand-in for UnityEngine.InputSystem.InputAction: an action with bindings, phases and per-frame queries; CallbackContext is there for the game's handlers to take.
 using System;
 using System.Collections.Generic;
 using System.Text;
@@ -36,12 +36,6 @@ namespace UnityEngine.InputSystem
         [SerializeField] internal InputBinding[] m_Bindings = new InputBinding[0];
 
         [NonSerialized] internal InputActionMap m_ActionMap;
-
-        public event Action<CallbackContext> started;
-
-        public event Action<CallbackContext> performed;
-
-        public event Action<CallbackContext> canceled;
 
         public InputAction()
         {
@@ -102,23 +96,11 @@ namespace UnityEngine.InputSystem
         public string expectedControlType
         {
             get { return m_ExpectedControlType; }
-            set { m_ExpectedControlType = value; }
-        }
-
-        public string processors
-        {
-            get { return m_Processors; }
-        }
-
-        public string interactions
-        {
-            get { return m_Interactions; }
         }
 
         public bool wantsInitialStateCheck
         {
             get { return m_Type == InputActionType.Value || m_InitialStateCheck; }
-            set { m_InitialStateCheck = value; }
         }
 
         public InputActionMap actionMap
@@ -131,33 +113,9 @@ namespace UnityEngine.InputSystem
             get { return new ReadOnlyArray<InputBinding>(m_Bindings); }
         }
 
-        public ReadOnlyArray<InputControl> controls
-        {
-            get
-            {
-                EnsureResolved();
-                return new ReadOnlyArray<InputControl>(m_Controls.ToArray());
-            }
-        }
-
         public bool enabled
         {
             get { return m_Enabled; }
-        }
-
-        public InputActionPhase phase
-        {
-            get { return m_Enabled ? m_Phase : InputActionPhase.Disabled; }
-        }
-
-        public InputControl activeControl
-        {
-            get { return m_Enabled && m_Phase != InputActionPhase.Waiting ? m_ActiveControl : null; }
-        }
-
-        public bool triggered
-        {
-            get { return WasPerformedThisFrame(); }
         }
 
         public void Enable()
@@ -182,7 +140,6 @@ namespace UnityEngine.InputSystem
             }
             InputSystem.s_EnabledActions.Add(this);
             InputSystem.MarkDirty();
-            InputSystem.RaiseActionChange(this, InputActionChange.ActionEnabled);
         }
 
         public void Disable()
@@ -201,18 +158,12 @@ namespace UnityEngine.InputSystem
             m_ActiveControl = null;
             m_Pressed = false;
             InputSystem.s_EnabledActions.Remove(this);
-            InputSystem.RaiseActionChange(this, InputActionChange.ActionDisabled);
         }
 
         public TValue ReadValue<TValue>()
             where TValue : struct
         {
             return ConvertValue<TValue>(m_Enabled ? m_Value : null, m_ActiveControl, this);
-        }
-
-        public object ReadValueAsObject()
-        {
-            return m_Enabled ? m_Value : null;
         }
 
         public bool IsPressed()
@@ -233,11 +184,6 @@ namespace UnityEngine.InputSystem
         public bool WasReleasedThisFrame()
         {
             return m_Enabled && m_ReleasedFrame == Time.frameCount;
-        }
-
-        public bool WasPerformedThisFrame()
-        {
-            return m_Enabled && m_PerformedFrame == Time.frameCount;
         }
 
         public override string ToString()
@@ -290,61 +236,10 @@ namespace UnityEngine.InputSystem
             private readonly InputActionPhase m_Phase;
             private readonly object m_Value;
             private readonly double m_Time;
-            private readonly double m_StartTime;
-
-            internal CallbackContext(InputAction action, InputControl control, InputActionPhase phase, object value, double time, double startTime)
-            {
-                m_Action = action;
-                m_Control = control;
-                m_Phase = phase;
-                m_Value = value;
-                m_Time = time;
-                m_StartTime = startTime;
-            }
-
-            public InputAction action
-            {
-                get { return m_Action; }
-            }
-
-            public InputControl control
-            {
-                get { return m_Control; }
-            }
-
-            public InputActionPhase phase
-            {
-                get { return m_Phase; }
-            }
-
-            public bool started
-            {
-                get { return m_Phase == InputActionPhase.Started; }
-            }
 
             public bool performed
             {
                 get { return m_Phase == InputActionPhase.Performed; }
-            }
-
-            public bool canceled
-            {
-                get { return m_Phase == InputActionPhase.Canceled; }
-            }
-
-            public double time
-            {
-                get { return m_Time; }
-            }
-
-            public double startTime
-            {
-                get { return m_StartTime; }
-            }
-
-            public double duration
-            {
-                get { return m_Time - m_StartTime; }
             }
 
             public Type valueType
@@ -363,11 +258,6 @@ namespace UnityEngine.InputSystem
                 where TValue : struct
             {
                 return ConvertValue<TValue>(m_Value, m_Control, m_Action);
-            }
-
-            public object ReadValueAsObject()
-            {
-                return m_Value;
             }
 
             public override string ToString()

@@ -1,21 +1,16 @@
-// Stand-in for UnityEngine.InputSystem.InputActionAsset: action maps and control schemes, loaded from the .inputactions JSON layout.
+// Stand-in for UnityEngine.InputSystem.InputActionAsset: action maps, loaded from the .inputactions JSON layout.
 using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.Security.Cryptography;
 using System.Text;
 using System.Text.Json;
-using UnityEngine.InputSystem.Utilities;
 
 namespace UnityEngine.InputSystem
 {
-    public class InputActionAsset : ScriptableObject, IInputActionCollection2
+    public class InputActionAsset : ScriptableObject, IEnumerable<InputAction>
     {
         [SerializeField] internal InputActionMap[] m_ActionMaps = new InputActionMap[0];
-        [SerializeField] internal InputControlScheme[] m_ControlSchemes = new InputControlScheme[0];
-
-        [NonSerialized] internal InputBinding? m_BindingMask;
-        [NonSerialized] internal InputDevice[] m_Devices;
 
         public static InputActionAsset FromJson(string json)
         {
@@ -26,76 +21,6 @@ namespace UnityEngine.InputSystem
             InputActionAsset asset = CreateInstance<InputActionAsset>();
             asset.LoadFromJson(json);
             return asset;
-        }
-
-        public ReadOnlyArray<InputControlScheme> controlSchemes
-        {
-            get { return new ReadOnlyArray<InputControlScheme>(m_ControlSchemes); }
-        }
-
-        public IEnumerable<InputBinding> bindings
-        {
-            get
-            {
-                FixUp();
-                foreach (InputActionMap map in m_ActionMaps)
-                {
-                    foreach (InputBinding binding in map.bindings)
-                    {
-                        yield return binding;
-                    }
-                }
-            }
-        }
-
-        public bool enabled
-        {
-            get
-            {
-                foreach (InputActionMap map in m_ActionMaps)
-                {
-                    if (map.enabled)
-                    {
-                        return true;
-                    }
-                }
-                return false;
-            }
-        }
-
-        public InputBinding? bindingMask
-        {
-            get { return m_BindingMask; }
-            set
-            {
-                m_BindingMask = value;
-                InputSystem.s_SettingsVersion++;
-                InputSystem.MarkDirty();
-            }
-        }
-
-        public ReadOnlyArray<InputDevice>? devices
-        {
-            get { return m_Devices != null ? new ReadOnlyArray<InputDevice>(m_Devices) : (ReadOnlyArray<InputDevice>?)null; }
-            set
-            {
-                m_Devices = value.HasValue ? value.Value.ToArray() : null;
-                InputSystem.s_SettingsVersion++;
-                InputSystem.MarkDirty();
-            }
-        }
-
-        public InputAction this[string actionNameOrId]
-        {
-            get
-            {
-                InputAction action = FindAction(actionNameOrId);
-                if (action == null)
-                {
-                    throw new KeyNotFoundException("Cannot find action '" + actionNameOrId + "' in '" + name + "'");
-                }
-                return action;
-            }
         }
 
         // "Map/Action", "Action" (first map that has it) or an action id.
@@ -157,27 +82,6 @@ namespace UnityEngine.InputSystem
             return null;
         }
 
-        public int FindBinding(InputBinding bindingMask, out InputAction action)
-        {
-            int offset = 0;
-            foreach (InputActionMap map in m_ActionMaps)
-            {
-                int index = map.FindBinding(bindingMask, out action);
-                if (index >= 0)
-                {
-                    return offset + index;
-                }
-                offset += map.bindings.Count;
-            }
-            action = null;
-            return -1;
-        }
-
-        public bool Contains(InputAction action)
-        {
-            return action != null && action.m_ActionMap != null && action.m_ActionMap.m_Asset == this;
-        }
-
         public void Enable()
         {
             FixUp();
@@ -213,7 +117,7 @@ namespace UnityEngine.InputSystem
             return GetEnumerator();
         }
 
-        // Replaces the asset's maps and control schemes with those of the JSON (the .inputactions layout).
+        // Replaces the asset's maps with those of the JSON (the .inputactions layout).
         public void LoadFromJson(string json)
         {
             if (json == null)
@@ -242,17 +146,7 @@ namespace UnityEngine.InputSystem
                         maps.Add(ReadMap(mapElement));
                     }
                 }
-                List<InputControlScheme> schemes = new List<InputControlScheme>();
-                JsonElement schemesElement;
-                if (root.TryGetProperty("controlSchemes", out schemesElement) && schemesElement.ValueKind == JsonValueKind.Array)
-                {
-                    foreach (JsonElement schemeElement in schemesElement.EnumerateArray())
-                    {
-                        schemes.Add(ReadScheme(schemeElement));
-                    }
-                }
                 m_ActionMaps = maps.ToArray();
-                m_ControlSchemes = schemes.ToArray();
             }
             foreach (InputActionMap map in m_ActionMaps)
             {
@@ -314,7 +208,6 @@ namespace UnityEngine.InputSystem
             {
                 perAction[action] = new List<InputBinding>();
             }
-            List<InputBinding> unassigned = new List<InputBinding>();
             JsonElement bindingsElement;
             if (element.TryGetProperty("bindings", out bindingsElement) && bindingsElement.ValueKind == JsonValueKind.Array)
             {
@@ -341,10 +234,6 @@ namespace UnityEngine.InputSystem
                     {
                         perAction[owner].Add(binding);
                     }
-                    else
-                    {
-                        unassigned.Add(binding);
-                    }
                 }
             }
             foreach (InputAction action in actions)
@@ -352,7 +241,6 @@ namespace UnityEngine.InputSystem
                 action.m_Bindings = perAction[action].ToArray();
             }
             map.m_Actions = actions.ToArray();
-            map.m_UnassignedBindings = unassigned.ToArray();
             return map;
         }
 
@@ -373,24 +261,6 @@ namespace UnityEngine.InputSystem
                 }
             }
             return null;
-        }
-
-        private static InputControlScheme ReadScheme(JsonElement element)
-        {
-            List<InputControlScheme.DeviceRequirement> requirements = new List<InputControlScheme.DeviceRequirement>();
-            JsonElement devicesElement;
-            if (element.TryGetProperty("devices", out devicesElement) && devicesElement.ValueKind == JsonValueKind.Array)
-            {
-                foreach (JsonElement d in devicesElement.EnumerateArray())
-                {
-                    InputControlScheme.DeviceRequirement requirement = new InputControlScheme.DeviceRequirement();
-                    requirement.controlPath = Str(d, "devicePath");
-                    requirement.isOptional = Bool(d, "isOptional");
-                    requirement.isOR = Bool(d, "isOR");
-                    requirements.Add(requirement);
-                }
-            }
-            return new InputControlScheme(Str(element, "name"), requirements.ToArray(), Str(element, "bindingGroup"));
         }
 
         private static string Str(JsonElement element, string property)

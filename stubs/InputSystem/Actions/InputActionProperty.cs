@@ -17,13 +17,6 @@ namespace UnityEngine.InputSystem
             m_Reference = null;
         }
 
-        public InputActionProperty(InputActionReference reference)
-        {
-            m_UseReference = true;
-            m_Action = null;
-            m_Reference = reference;
-        }
-
         public InputAction action
         {
             get { return m_UseReference ? (m_Reference != null ? m_Reference.action : null) : m_Action; }
@@ -41,11 +34,6 @@ namespace UnityEngine.InputSystem
         [SerializeField] private string m_ActionId;
         [NonSerialized] private InputAction m_Action;
 
-        public InputActionAsset asset
-        {
-            get { return m_Asset; }
-        }
-
         public InputAction action
         {
             get
@@ -56,26 +44,6 @@ namespace UnityEngine.InputSystem
                 }
                 return m_Action;
             }
-        }
-
-        public static InputActionReference Create(InputAction action)
-        {
-            InputActionReference reference = CreateInstance<InputActionReference>();
-            reference.Set(action);
-            return reference;
-        }
-
-        public void Set(InputAction action)
-        {
-            m_Action = action;
-            m_Asset = action != null && action.actionMap != null ? action.actionMap.asset : null;
-            m_ActionId = action != null ? action.id.ToString() : null;
-            name = action != null ? action.ToString() : string.Empty;
-        }
-
-        public static implicit operator InputAction(InputActionReference reference)
-        {
-            return reference != null ? reference.action : null;
         }
 
         public override string ToString()

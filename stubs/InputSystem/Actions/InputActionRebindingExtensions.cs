@@ -1,4 +1,4 @@
-// Stand-in for UnityEngine.InputSystem.InputActionRebindingExtensions: binding overrides (and their JSON), display strings and interactive rebinding.
+// Stand-in for UnityEngine.InputSystem.InputActionRebindingExtensions: binding overrides (and their JSON) and interactive rebinding.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -6,132 +6,11 @@ using System.Text;
 using System.Text.Encodings.Web;
 using System.Text.Json;
 using UnityEngine.InputSystem.Controls;
-using UnityEngine.InputSystem.Utilities;
 
 namespace UnityEngine.InputSystem
 {
     public static class InputActionRebindingExtensions
     {
-        // ---- binding indices ----
-
-        public static int GetBindingIndex(this InputAction action, InputBinding bindingMask)
-        {
-            if (action == null)
-            {
-                throw new ArgumentNullException(nameof(action));
-            }
-            for (int i = 0; i < action.m_Bindings.Length; i++)
-            {
-                if (bindingMask.Matches(action.m_Bindings[i]))
-                {
-                    return i;
-                }
-            }
-            return -1;
-        }
-
-        public static int GetBindingIndex(this InputAction action, string group = null, string path = null)
-        {
-            InputBinding mask = new InputBinding();
-            mask.groups = group;
-            mask.path = path;
-            return GetBindingIndex(action, mask);
-        }
-
-        // ---- display strings ----
-
-        public static string GetBindingDisplayString(this InputAction action, InputBinding.DisplayStringOptions options = 0, string group = null)
-        {
-            if (action == null)
-            {
-                throw new ArgumentNullException(nameof(action));
-            }
-            List<string> parts = new List<string>();
-            for (int i = 0; i < action.m_Bindings.Length; i++)
-            {
-                InputBinding binding = action.m_Bindings[i];
-                if (binding.isPartOfComposite)
-                {
-                    continue;
-                }
-                if (group != null && !(binding.isComposite ? CompositeHasGroup(action, i, group) : InputBinding.GroupsIntersect(group, binding.groups)))
-                {
-                    continue;
-                }
-                string text = GetBindingDisplayString(action, i, options);
-                if (!string.IsNullOrEmpty(text))
-                {
-                    parts.Add(text);
-                }
-            }
-            return string.Join(" | ", parts);
-        }
-
-        public static string GetBindingDisplayString(this InputAction action, int bindingIndex, InputBinding.DisplayStringOptions options = 0)
-        {
-            if (action == null)
-            {
-                throw new ArgumentNullException(nameof(action));
-            }
-            if (bindingIndex < 0 || bindingIndex >= action.m_Bindings.Length)
-            {
-                throw new ArgumentOutOfRangeException(nameof(bindingIndex));
-            }
-            InputBinding binding = action.m_Bindings[bindingIndex];
-            if (!binding.isComposite)
-            {
-                return binding.ToDisplayString(options);
-            }
-            Dictionary<string, string> parts = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase);
-            List<string> order = new List<string>();
-            for (int i = bindingIndex + 1; i < action.m_Bindings.Length && action.m_Bindings[i].isPartOfComposite; i++)
-            {
-                InputBinding part = action.m_Bindings[i];
-                string text = part.ToDisplayString(options);
-                string key = part.name ?? string.Empty;
-                if (parts.ContainsKey(key))
-                {
-                    parts[key] = parts[key] + "|" + text;
-                }
-                else
-                {
-                    parts[key] = text;
-                    order.Add(key);
-                }
-            }
-            NameAndParameters composite = NameAndParameters.Parse(binding.effectivePath);
-            string[] format = null;
-            string separator = "/";
-            if (composite.Is("2DVector") || composite.Is("Dpad"))
-            {
-                format = new[] { "up", "left", "down", "right" };
-            }
-            else if (composite.Is("1DAxis") || composite.Is("Axis"))
-            {
-                format = new[] { "negative", "positive" };
-            }
-            else if (composite.Is("OneModifier") || composite.Is("ButtonWithOneModifier"))
-            {
-                format = new[] { "modifier", "binding", "button" };
-                separator = "+";
-            }
-            else if (composite.Is("TwoModifiers") || composite.Is("ButtonWithTwoModifiers"))
-            {
-                format = new[] { "modifier1", "modifier2", "binding", "button" };
-                separator = "+";
-            }
-            List<string> result = new List<string>();
-            foreach (string key in format ?? order.ToArray())
-            {
-                string text;
-                if (parts.TryGetValue(key, out text) && !string.IsNullOrEmpty(text))
-                {
-                    result.Add(text);
-                }
-            }
-            return string.Join(separator, result);
-        }
-
         // ---- overrides ----
 
         public static void ApplyBindingOverride(this InputAction action, int bindingIndex, string path)
@@ -145,75 +24,6 @@ namespace UnityEngine.InputSystem
             action.BindingsChanged();
         }
 
-        public static void ApplyBindingOverride(this InputAction action, int bindingIndex, InputBinding bindingOverride)
-        {
-            if (action == null)
-            {
-                throw new ArgumentNullException(nameof(action));
-            }
-            CheckIndex(action, bindingIndex);
-            action.m_Bindings[bindingIndex].overridePath = bindingOverride.overridePath ?? bindingOverride.path;
-            action.m_Bindings[bindingIndex].overrideInteractions = bindingOverride.overrideInteractions ?? bindingOverride.interactions;
-            action.m_Bindings[bindingIndex].overrideProcessors = bindingOverride.overrideProcessors ?? bindingOverride.processors;
-            action.BindingsChanged();
-        }
-
-        // Overrides every binding of the action in the group (and with the path) given; null matches any.
-        public static void ApplyBindingOverride(this InputAction action, string newPath, string group = null, string path = null)
-        {
-            if (action == null)
-            {
-                throw new ArgumentNullException(nameof(action));
-            }
-            InputBinding mask = new InputBinding();
-            mask.groups = group;
-            mask.path = path;
-            for (int i = 0; i < action.m_Bindings.Length; i++)
-            {
-                if (!action.m_Bindings[i].isComposite && mask.Matches(action.m_Bindings[i]))
-                {
-                    action.m_Bindings[i].overridePath = newPath;
-                }
-            }
-            action.BindingsChanged();
-        }
-
-        // The override's own path/groups/action/id select the bindings; its overridePath is applied.
-        public static void ApplyBindingOverride(this InputActionMap actionMap, InputBinding bindingOverride)
-        {
-            if (actionMap == null)
-            {
-                throw new ArgumentNullException(nameof(actionMap));
-            }
-            InputBinding mask = bindingOverride;
-            mask.overridePath = null;
-            mask.overrideInteractions = null;
-            mask.overrideProcessors = null;
-            foreach (InputAction action in actionMap.actions)
-            {
-                bool changed = false;
-                for (int i = 0; i < action.m_Bindings.Length; i++)
-                {
-                    InputBinding binding = action.m_Bindings[i];
-                    if (binding.action == null)
-                    {
-                        binding.action = action.name;
-                    }
-                    if (mask.Matches(binding))
-                    {
-                        action.m_Bindings[i].overridePath = bindingOverride.overridePath;
-                        action.m_Bindings[i].overrideInteractions = bindingOverride.overrideInteractions;
-                        action.m_Bindings[i].overrideProcessors = bindingOverride.overrideProcessors;
-                        changed = true;
-                    }
-                }
-                if (changed)
-                {
-                    action.BindingsChanged();
-                }
-            }
-        }
-
         public static void RemoveBindingOverride(this InputAction action, int bindingIndex)
         {
             if (action == null)
@@ -225,15 +35,6 @@ namespace UnityEngine.InputSystem
             action.m_Bindings[bindingIndex].overrideInteractions = null;
             action.m_Bindings[bindingIndex].overrideProcessors = null;
             action.BindingsChanged();
-        }
-
-        public static void RemoveBindingOverride(this InputAction action, InputBinding bindingMask)
-        {
-            int index = GetBindingIndex(action, bindingMask);
-            if (index >= 0)
-            {
-                RemoveBindingOverride(action, index);
-            }
         }
 
         public static void RemoveAllBindingOverrides(this InputAction action)
@@ -251,21 +52,9 @@ namespace UnityEngine.InputSystem
             action.BindingsChanged();
         }
 
-        public static void RemoveAllBindingOverrides(this IInputActionCollection2 actions)
-        {
-            if (actions == null)
-            {
-                throw new ArgumentNullException(nameof(actions));
-            }
-            foreach (InputAction action in actions)
-            {
-                RemoveAllBindingOverrides(action);
-            }
-        }
-
         // ---- overrides as JSON: {"bindings":[{"action":"Map/Action","id":"...","path":"...","interactions":"...","processors":"..."}]} ----
 
-        public static string SaveBindingOverridesAsJson(this IInputActionCollection2 actions)
+        public static string SaveBindingOverridesAsJson(this InputActionAsset actions)
         {
             if (actions == null)
             {
@@ -279,16 +68,7 @@ namespace UnityEngine.InputSystem
             return SaveOverrides(list);
         }
 
-        public static string SaveBindingOverridesAsJson(this InputAction action)
-        {
-            if (action == null)
-            {
-                throw new ArgumentNullException(nameof(action));
-            }
-            return SaveOverrides(new List<InputAction> { action });
-        }
-
-        public static void LoadBindingOverridesFromJson(this IInputActionCollection2 actions, string json, bool removeExisting = true)
+        public static void LoadBindingOverridesFromJson(this InputActionAsset actions, string json, bool removeExisting = true)
         {
             if (actions == null)
             {
@@ -300,15 +80,6 @@ namespace UnityEngine.InputSystem
                 list.Add(action);
             }
             LoadOverrides(list, json, removeExisting);
-        }
-
-        public static void LoadBindingOverridesFromJson(this InputAction action, string json, bool removeExisting = true)
-        {
-            if (action == null)
-            {
-                throw new ArgumentNullException(nameof(action));
-            }
-            LoadOverrides(new List<InputAction> { action }, json, removeExisting);
         }
 
         private static string SaveOverrides(List<InputAction> actions)
@@ -420,18 +191,6 @@ namespace UnityEngine.InputSystem
             }
         }
 
-        private static bool CompositeHasGroup(InputAction action, int compositeIndex, string group)
-        {
-            for (int i = compositeIndex + 1; i < action.m_Bindings.Length && action.m_Bindings[i].isPartOfComposite; i++)
-            {
-                if (InputBinding.GroupsIntersect(group, action.m_Bindings[i].groups))
-                {
-                    return true;
-                }
-            }
-            return false;
-        }
-
         // ---- interactive rebinding ----
 
         // The action must be disabled while the rebind runs. Expects a Button control for Button actions unless the action names a control type.
@@ -497,19 +256,15 @@ namespace UnityEngine.InputSystem
 
             private InputAction m_Action;
             private int m_TargetBinding = -1;
-            private string m_BindingGroup;
             private string m_ExpectedControlType;
             private readonly List<string> m_ExcludedPaths = new List<string>();
             private readonly List<string> m_IncludedPaths = new List<string>();
             private readonly List<string> m_CancelPaths = new List<string>();
-            private float m_WaitSeconds;
             private Action<RebindingOperation> m_OnComplete;
             private Action<RebindingOperation> m_OnCancel;
-            private Action<RebindingOperation> m_OnPotentialMatch;
             private readonly List<InputControl> m_Candidates = new List<InputControl>();
             private readonly List<float> m_Scores = new List<float>();
             private readonly Dictionary<InputControl, float> m_StartingMagnitudes = new Dictionary<InputControl, float>();
-            private double m_LastMatchTime;
             private bool m_Started;
             private bool m_Completed;
             private bool m_Canceled;
@@ -522,31 +277,6 @@ namespace UnityEngine.InputSystem
             public InputControl selectedControl
             {
                 get { return m_Candidates.Count > 0 ? m_Candidates[0] : null; }
-            }
-
-            public ReadOnlyArray<InputControl> candidates
-            {
-                get { return new ReadOnlyArray<InputControl>(m_Candidates.ToArray()); }
-            }
-
-            public string expectedControlType
-            {
-                get { return m_ExpectedControlType; }
-            }
-
-            public bool started
-            {
-                get { return m_Started; }
-            }
-
-            public bool completed
-            {
-                get { return m_Completed; }
-            }
-
-            public bool canceled
-            {
-                get { return m_Canceled; }
             }
 
             public RebindingOperation WithAction(InputAction action)
@@ -675,7 +405,7 @@ namespace UnityEngine.InputSystem
                 int index = TargetIndex();
                 if (index < 0)
                 {
-                    index = m_Action.AddBinding(path, null, null, m_BindingGroup).bindingIndex;
+                    index = m_Action.AddBinding(path).bindingIndex;
                 }
                 else
                 {
@@ -716,10 +446,7 @@ namespace UnityEngine.InputSystem
                     {
                         continue;
                     }
-                    if (m_BindingGroup == null || InputBinding.GroupsIntersect(m_BindingGroup, binding.groups))
-                    {
-                        return i;
-                    }
+                    return i;
                 }
                 return -1;
             }
@@ -779,31 +506,7 @@ namespace UnityEngine.InputSystem
                     return;
                 }
                 SortCandidates();
-                m_LastMatchTime = Time.realtimeSinceStartupAsDouble;
-                if (m_OnPotentialMatch != null)
-                {
-                    m_OnPotentialMatch(this);
-                    if (m_Completed || m_Canceled || !m_Started)
-                    {
-                        return;
-                    }
-                }
-                if (m_WaitSeconds <= 0f)
-                {
-                    Complete();
-                }
-            }
-
-            internal void OnUpdate()
-            {
-                if (!m_Started || m_Completed || m_Canceled || m_Candidates.Count == 0 || m_WaitSeconds <= 0f)
-                {
-                    return;
-                }
-                if (Time.realtimeSinceStartupAsDouble - m_LastMatchTime >= m_WaitSeconds - 1e-6)
-                {
-                    Complete();
-                }
+                Complete();
             }
 
             private float StartingMagnitude(InputControl control)

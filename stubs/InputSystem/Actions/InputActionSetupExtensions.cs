@@ -50,11 +50,6 @@ namespace UnityEngine.InputSystem
                 get { return m_Action != null && m_BindingIndex >= 0 && m_BindingIndex < m_Action.m_Bindings.Length; }
             }
 
-            public InputBinding binding
-            {
-                get { return m_Action.m_Bindings[m_BindingIndex]; }
-            }
-
             public int bindingIndex
             {
                 get { return m_BindingIndex; }

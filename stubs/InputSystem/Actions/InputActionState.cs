@@ -1,4 +1,4 @@
-// Stand-in for the Input System's action state machine: resolves bindings to controls, runs composites, interactions and conflict resolution, raises the callbacks.
+// Stand-in for the Input System's action state machine: resolves bindings to controls, runs composites, interactions and conflict resolution.
 using System;
 using System.Collections.Generic;
 using UnityEngine.InputSystem.Controls;
@@ -61,22 +61,15 @@ namespace UnityEngine.InputSystem
         [NonSerialized] private bool m_Pressed;
         [NonSerialized] private int m_PressedFrame = -1;
         [NonSerialized] private int m_ReleasedFrame = -1;
-        [NonSerialized] private int m_PerformedFrame = -1;
         [NonSerialized] private double m_StartTime;
         [NonSerialized] private bool m_Resolved;
         [NonSerialized] private int m_ResolvedDeviceVersion = -1;
         [NonSerialized] private int m_ResolvedSettingsVersion = -1;
         [NonSerialized] private List<BindingEntry> m_EntryList;
-        [NonSerialized] private List<InputControl> m_ControlList;
 
         private List<BindingEntry> m_Entries
         {
             get { return m_EntryList ?? (m_EntryList = new List<BindingEntry>()); }
-        }
-
-        private List<InputControl> m_Controls
-        {
-            get { return m_ControlList ?? (m_ControlList = new List<InputControl>()); }
         }
 
         // Bindings were added, removed or overridden: resolve them again before the next use.
@@ -86,7 +79,7 @@ namespace UnityEngine.InputSystem
             InputSystem.MarkDirty();
         }
 
-        // Used when the stand-in starts a new session: disabled without callbacks.
+        // Used when the stand-in starts a new session: disabled at once, without a Canceled phase.
         internal void ResetDisabled()
         {
             m_Enabled = false;
@@ -110,10 +103,8 @@ namespace UnityEngine.InputSystem
             m_ResolvedSettingsVersion = InputSystem.s_SettingsVersion;
             BindingEntry oldDriving = m_Driving;
             m_Entries.Clear();
-            m_Controls.Clear();
             m_Driving = null;
-            InputBinding? mask = EffectiveBindingMask();
-            List<InputDevice> devices = EffectiveDevices();
+            List<InputDevice> devices = InputSystem.s_Devices;
             for (int i = 0; i < m_Bindings.Length; i++)
             {
                 InputBinding binding = m_Bindings[i];
@@ -128,10 +119,6 @@ namespace UnityEngine.InputSystem
                     for (; j < m_Bindings.Length && m_Bindings[j].isPartOfComposite; j++)
                     {
                         InputBinding part = m_Bindings[j];
-                        if (!PassesMask(part, mask))
-                        {
-                            continue;
-                        }
                         foreach (InputControl control in InputControlPath.FindControls(part.effectivePath, devices))
                         {
                             CompositePart compositePart = new CompositePart();
@@ -139,7 +126,6 @@ namespace UnityEngine.InputSystem
                             compositePart.control = control;
                             compositePart.processors = NameAndParameters.ParseList(part.effectiveProcessors);
                             entry.parts.Add(compositePart);
-                            AddControl(control);
                         }
                     }
                     i = j - 1;
@@ -149,7 +135,7 @@ namespace UnityEngine.InputSystem
                     }
                     continue;
                 }
-                if (binding.isPartOfComposite || !PassesMask(binding, mask))
+                if (binding.isPartOfComposite)
                 {
                     continue;
                 }
@@ -161,7 +147,6 @@ namespace UnityEngine.InputSystem
                     entry.processors = NameAndParameters.ParseList(binding.effectiveProcessors);
                     entry.interaction = ParseInteraction(binding.effectiveInteractions);
                     m_Entries.Add(entry);
-                    AddControl(control);
                 }
             }
             foreach (BindingEntry entry in m_Entries)
@@ -203,57 +188,9 @@ namespace UnityEngine.InputSystem
             }
         }
 
-        private void AddControl(InputControl control)
-        {
-            if (!m_Controls.Contains(control))
-            {
-                m_Controls.Add(control);
-            }
-        }
-
         private static bool SameSource(BindingEntry a, BindingEntry b)
         {
             return a.bindingIndex == b.bindingIndex && (object)a.control == b.control;
-        }
-
-        private InputBinding? EffectiveBindingMask()
-        {
-            if (m_ActionMap == null)
-            {
-                return null;
-            }
-            if (m_ActionMap.m_BindingMask.HasValue)
-            {
-                return m_ActionMap.m_BindingMask;
-            }
-            return m_ActionMap.m_Asset != null ? m_ActionMap.m_Asset.m_BindingMask : null;
-        }
-
-        private List<InputDevice> EffectiveDevices()
-        {
-            InputDevice[] restriction = null;
-            if (m_ActionMap != null)
-            {
-                restriction = m_ActionMap.m_Devices ?? (m_ActionMap.m_Asset != null ? m_ActionMap.m_Asset.m_Devices : null);
-            }
-            List<InputDevice> devices = new List<InputDevice>();
-            foreach (InputDevice device in InputSystem.s_Devices)
-            {
-                if (restriction == null || Array.IndexOf(restriction, device) >= 0)
-                {
-                    devices.Add(device);
-                }
-            }
-            return devices;
-        }
-
-        private static bool PassesMask(InputBinding binding, InputBinding? mask)
-        {
-            if (!mask.HasValue || string.IsNullOrEmpty(mask.Value.groups))
-            {
-                return true;
-            }
-            return InputBinding.GroupsIntersect(mask.Value.groups, binding.groups);
         }
 
         private Interaction ParseInteraction(string bindingInteractions)
@@ -712,7 +649,7 @@ namespace UnityEngine.InputSystem
             m_CurrentInteraction = null;
         }
 
-        // Sets the phase and calls its callbacks; false if a callback disabled the action.
+        // Sets the phase; false if the action is disabled.
         private bool ChangePhase(InputActionPhase newPhase, object value, InputControl control)
         {
             double now = Time.realtimeSinceStartupAsDouble;
@@ -725,51 +662,13 @@ namespace UnityEngine.InputSystem
             m_Value = newPhase == InputActionPhase.Canceled ? null : value;
             if (newPhase == InputActionPhase.Performed)
             {
-                m_PerformedFrame = Time.frameCount;
                 m_LastPerformedValue = value;
-            }
-            CallbackContext context = new CallbackContext(this, control, newPhase, m_Value, now, m_StartTime);
-            Action<CallbackContext> handlers;
-            InputActionChange change;
-            switch (newPhase)
-            {
-                case InputActionPhase.Started:
-                    handlers = started;
-                    change = InputActionChange.ActionStarted;
-                    break;
-                case InputActionPhase.Performed:
-                    handlers = performed;
-                    change = InputActionChange.ActionPerformed;
-                    break;
-                default:
-                    handlers = canceled;
-                    change = InputActionChange.ActionCanceled;
-                    break;
             }
             if (newPhase == InputActionPhase.Canceled)
             {
                 GoWaiting();
                 m_LastPerformedValue = null;
             }
-            if (handlers != null)
-            {
-                foreach (Delegate handler in handlers.GetInvocationList())
-                {
-                    try
-                    {
-                        ((Action<CallbackContext>)handler)(context);
-                    }
-                    catch (Exception e)
-                    {
-                        Debug.LogException(e);
-                    }
-                }
-            }
-            if (m_ActionMap != null)
-            {
-                m_ActionMap.RaiseActionTriggered(context);
-            }
-            InputSystem.RaiseActionChange(this, change);
             return m_Enabled;
         }
     }

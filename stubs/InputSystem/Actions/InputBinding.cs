@@ -7,17 +7,6 @@ namespace UnityEngine.InputSystem
     [Serializable]
     public struct InputBinding : IEquatable<InputBinding>
     {
-        public const char Separator = ';';
-
-        [Flags]
-        public enum DisplayStringOptions
-        {
-            DontUseShortDisplayNames = 1 << 0,
-            DontOmitDevice = 1 << 1,
-            DontIncludeInteractions = 1 << 2,
-            IgnoreBindingOverrides = 1 << 3
-        }
-
         [Flags]
         internal enum Flags
         {
@@ -56,19 +45,16 @@ namespace UnityEngine.InputSystem
         public string name
         {
             get { return m_Name; }
-            set { m_Name = value; }
         }
 
         public Guid id
         {
             get { Guid value; return Guid.TryParse(m_Id, out value) ? value : Guid.Empty; }
-            set { m_Id = value.ToString(); }
         }
 
         public string path
         {
             get { return m_Path; }
-            set { m_Path = value; }
         }
 
         public string overridePath
@@ -82,12 +68,6 @@ namespace UnityEngine.InputSystem
             get { return m_OverridePath ?? m_Path; }
         }
 
-        public string interactions
-        {
-            get { return m_Interactions; }
-            set { m_Interactions = value; }
-        }
-
         public string overrideInteractions
         {
             get { return m_OverrideInteractions; }
@@ -97,12 +77,6 @@ namespace UnityEngine.InputSystem
         public string effectiveInteractions
         {
             get { return m_OverrideInteractions ?? m_Interactions; }
-        }
-
-        public string processors
-        {
-            get { return m_Processors; }
-            set { m_Processors = value; }
         }
 
         public string overrideProcessors
@@ -119,7 +93,6 @@ namespace UnityEngine.InputSystem
         public string groups
         {
             get { return m_Groups; }
-            set { m_Groups = value; }
         }
 
         public string action
@@ -143,57 +116,6 @@ namespace UnityEngine.InputSystem
         public bool hasOverrides
         {
             get { return m_OverridePath != null || m_OverrideInteractions != null || m_OverrideProcessors != null; }
-        }
-
-        // Used as a mask: every field set here must match the binding (groups: any one of the groups).
-        public bool Matches(InputBinding binding)
-        {
-            if (m_Name != null && !string.Equals(m_Name, binding.m_Name, StringComparison.OrdinalIgnoreCase))
-            {
-                return false;
-            }
-            if (!string.IsNullOrEmpty(m_Id) && id != binding.id)
-            {
-                return false;
-            }
-            if (m_Path != null && !string.Equals(m_Path, binding.m_Path, StringComparison.OrdinalIgnoreCase)
-                && !string.Equals(m_Path, binding.effectivePath, StringComparison.OrdinalIgnoreCase))
-            {
-                return false;
-            }
-            if (m_Action != null && !ActionNameMatches(m_Action, binding.m_Action))
-            {
-                return false;
-            }
-            if (m_Groups != null && !GroupsIntersect(m_Groups, binding.m_Groups))
-            {
-                return false;
-            }
-            return true;
-        }
-
-        public string ToDisplayString(DisplayStringOptions options = 0, InputControl control = null)
-        {
-            string bindingPath = (options & DisplayStringOptions.IgnoreBindingOverrides) != 0 ? m_Path : effectivePath;
-            InputControlPath.HumanReadableStringOptions pathOptions = InputControlPath.HumanReadableStringOptions.None;
-            if ((options & DisplayStringOptions.DontOmitDevice) == 0)
-            {
-                pathOptions |= InputControlPath.HumanReadableStringOptions.OmitDevice;
-            }
-            if ((options & DisplayStringOptions.DontUseShortDisplayNames) == 0)
-            {
-                pathOptions |= InputControlPath.HumanReadableStringOptions.UseShortNames;
-            }
-            string text = InputControlPath.ToHumanReadableString(bindingPath, pathOptions, control);
-            if ((options & DisplayStringOptions.DontIncludeInteractions) == 0)
-            {
-                string prefix = InteractionPrefix((options & DisplayStringOptions.IgnoreBindingOverrides) != 0 ? m_Interactions : effectiveInteractions);
-                if (prefix != null && text.Length > 0)
-                {
-                    text = prefix + " " + text;
-                }
-            }
-            return text;
         }
 
         public override string ToString()
@@ -228,75 +150,6 @@ namespace UnityEngine.InputSystem
         public override int GetHashCode()
         {
             return (effectivePath ?? string.Empty).ToLowerInvariant().GetHashCode();
-        }
-
-        public static bool operator ==(InputBinding left, InputBinding right)
-        {
-            return left.Equals(right);
-        }
-
-        public static bool operator !=(InputBinding left, InputBinding right)
-        {
-            return !left.Equals(right);
-        }
-
-        internal static bool GroupsIntersect(string mask, string groups)
-        {
-            if (string.IsNullOrEmpty(mask))
-            {
-                return true;
-            }
-            if (string.IsNullOrEmpty(groups))
-            {
-                return false;
-            }
-            foreach (string wanted in mask.Split(Separator))
-            {
-                foreach (string group in groups.Split(Separator))
-                {
-                    if (string.Equals(wanted.Trim(), group.Trim(), StringComparison.OrdinalIgnoreCase))
-                    {
-                        return true;
-                    }
-                }
-            }
-            return false;
-        }
-
-        // "Jump" matches "Jump" and "Player/Jump".
-        internal static bool ActionNameMatches(string wanted, string actual)
-        {
-            if (actual == null)
-            {
-                return false;
-            }
-            if (string.Equals(wanted, actual, StringComparison.OrdinalIgnoreCase))
-            {
-                return true;
-            }
-            int slash = wanted.LastIndexOf('/');
-            int actualSlash = actual.LastIndexOf('/');
-            string wantedName = slash >= 0 ? wanted.Substring(slash + 1) : wanted;
-            string actualName = actualSlash >= 0 ? actual.Substring(actualSlash + 1) : actual;
-            return (slash < 0 || actualSlash < 0) && string.Equals(wantedName, actualName, StringComparison.OrdinalIgnoreCase);
-        }
-
-        private static string InteractionPrefix(string interactionList)
-        {
-            if (string.IsNullOrEmpty(interactionList))
-            {
-                return null;
-            }
-            NameAndParameters first = NameAndParameters.ParseList(interactionList)[0];
-            if (string.Equals(first.name, "Hold", StringComparison.OrdinalIgnoreCase))
-            {
-                return "Hold";
-            }
-            if (string.Equals(first.name, "Tap", StringComparison.OrdinalIgnoreCase))
-            {
-                return "Tap";
-            }
-            return null;
         }
     }
 }

@@ -84,16 +84,9 @@ namespace UnityEngine.InputSystem.Controls
 
     public class KeyControl : ButtonControl
     {
-        internal Key m_KeyCode;
-
         public KeyControl()
         {
             m_Layout = "Key";
-        }
-
-        public Key keyCode
-        {
-            get { return m_KeyCode; }
         }
     }
 

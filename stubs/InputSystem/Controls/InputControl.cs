@@ -30,11 +30,6 @@ namespace UnityEngine.InputSystem
         internal bool m_Noisy;
         internal int m_StateIndex = -1;
 
-        public string name
-        {
-            get { return m_Name; }
-        }
-
         public string displayName
         {
             get { return m_DisplayName ?? m_Name; }
@@ -53,11 +48,6 @@ namespace UnityEngine.InputSystem
         public InputDevice device
         {
             get { return m_Device; }
-        }
-
-        public InputControl parent
-        {
-            get { return m_Parent; }
         }
 
         public bool synthetic
@@ -85,8 +75,6 @@ namespace UnityEngine.InputSystem
         }
 
         public abstract Type valueType { get; }
-
-        public abstract object ReadValueAsObject();
 
         public float EvaluateMagnitude()
         {
@@ -210,11 +198,6 @@ namespace UnityEngine.InputSystem
         public TValue ReadValueFromPreviousFrame()
         {
             return ReadFrom(m_Device.m_FrameStart);
-        }
-
-        public override object ReadValueAsObject()
-        {
-            return ReadValue();
         }
 
         internal abstract TValue ReadFrom(float[] state);

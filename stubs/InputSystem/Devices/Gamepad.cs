@@ -1,9 +1,7 @@
 // Stand-in for UnityEngine.InputSystem.Gamepad: face/shoulder/stick buttons, triggers, sticks and d-pad, rumble motors that keep their speeds.
 using System;
-using System.Collections.Generic;
 using UnityEngine.InputSystem.Controls;
 using UnityEngine.InputSystem.LowLevel;
-using UnityEngine.InputSystem.Utilities;
 
 namespace UnityEngine.InputSystem
 {
@@ -50,23 +48,6 @@ namespace UnityEngine.InputSystem
             {
                 InputSystem.EnsureInitialized();
                 return s_Current;
-            }
-        }
-
-        public static ReadOnlyArray<Gamepad> all
-        {
-            get
-            {
-                List<Gamepad> list = new List<Gamepad>();
-                foreach (InputDevice device in InputSystem.devices)
-                {
-                    Gamepad gamepad = device as Gamepad;
-                    if (gamepad != null)
-                    {
-                        list.Add(gamepad);
-                    }
-                }
-                return new ReadOnlyArray<Gamepad>(list.ToArray());
             }
         }
 
@@ -174,11 +155,6 @@ namespace UnityEngine.InputSystem
         public void Press(GamepadButton button)
         {
             SetValue(this[button], 1f);
-        }
-
-        public void Release(GamepadButton button)
-        {
-            SetValue(this[button], 0f);
         }
 
         public void SetLeftStick(Vector2 value)

@@ -10,7 +10,6 @@ namespace UnityEngine.InputSystem
         internal float[] m_State = new float[0];
         internal float[] m_FrameStart = new float[0];
         internal int m_FrameStartFrame = -1;
-        internal double m_LastUpdateTime;
         internal readonly List<InputControl> m_AllControls = new List<InputControl>();
         internal readonly List<int> m_ResetIndices = new List<int>();
         internal bool m_Added;
@@ -28,11 +27,6 @@ namespace UnityEngine.InputSystem
             get { return m_Added; }
         }
 
-        public bool enabled
-        {
-            get { return m_Added; }
-        }
-
         public bool native
         {
             get { return m_Native; }
@@ -41,11 +35,6 @@ namespace UnityEngine.InputSystem
         public override Type valueType
         {
             get { return typeof(float[]); }
-        }
-
-        public override object ReadValueAsObject()
-        {
-            return (float[])m_State.Clone();
         }
 
         public virtual void MakeCurrent()
@@ -65,16 +54,6 @@ namespace UnityEngine.InputSystem
         {
             CheckOwn(control);
             QueueEvent(s => control.WriteObject(s, value));
-        }
-
-        public void Press(InputControl control)
-        {
-            SetValue(control, 1f);
-        }
-
-        public void Release(InputControl control)
-        {
-            SetValue(control, 0f);
         }
 
         // ---- internals ----

@@ -71,7 +71,6 @@ namespace UnityEngine.InputSystem
                 string alias;
                 Describe(key, out name, out display, out alias);
                 KeyControl control = AddControl<KeyControl>(this, name, display);
-                control.m_KeyCode = key;
                 if (alias != null)
                 {
                     control.m_Aliases = new[] { alias };

@@ -7,20 +7,9 @@ namespace UnityEngine.InputSystem
 {
     public class Pointer : InputDevice
     {
-        internal static Pointer s_Current;
-
         public Vector2Control position { get; private set; }
 
         public DeltaControl delta { get; private set; }
-
-        public static Pointer current
-        {
-            get
-            {
-                InputSystem.EnsureInitialized();
-                return s_Current;
-            }
-        }
 
         public Pointer()
         {
@@ -31,19 +20,6 @@ namespace UnityEngine.InputSystem
             position.m_Noisy = true;
             delta = AddControl<DeltaControl>(this, "delta", "Delta");
             delta.m_Noisy = true;
-        }
-
-        public override void MakeCurrent()
-        {
-            s_Current = this;
-        }
-
-        internal override void OnRemoved()
-        {
-            if ((object)s_Current == this)
-            {
-                s_Current = FindReplacement<Pointer>(this);
-            }
         }
     }
 
@@ -63,7 +39,7 @@ namespace UnityEngine.InputSystem
 
         public ButtonControl backButton { get; private set; }
 
-        public static new Mouse current
+        public static Mouse current
         {
             get
             {

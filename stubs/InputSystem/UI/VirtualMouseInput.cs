@@ -16,24 +16,15 @@ namespace UnityEngine.InputSystem.UI
         [NonSerialized] private double m_LastTime;
         [NonSerialized] private Action m_AfterUpdate;
 
-        // Placed at the virtual mouse's position (canvas units taken as pixels).
-        public RectTransform cursorTransform
-        {
-            get { return m_CursorTransform; }
-            set { m_CursorTransform = value; }
-        }
-
         // Pixels per second at full stick deflection.
         public float cursorSpeed
         {
-            get { return m_CursorSpeed; }
             set { m_CursorSpeed = value; }
         }
 
         public InputActionProperty stickAction
         {
             get { return m_StickAction; }
-            set { m_StickAction = value; }
         }
 
         public Mouse virtualMouse

@@ -1,4 +1,4 @@
-// Stand-in for UnityEngine.InputSystem.Utilities.ReadOnlyArray: a read-only view over a slice of an array.
+// Stand-in for UnityEngine.InputSystem.Utilities.ReadOnlyArray: a read-only view over an array.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -18,13 +18,6 @@ namespace UnityEngine.InputSystem.Utilities
             m_Length = array != null ? array.Length : 0;
         }
 
-        public ReadOnlyArray(TValue[] array, int index, int length)
-        {
-            m_Array = array;
-            m_StartIndex = index;
-            m_Length = length;
-        }
-
         public int Count
         {
             get { return m_Length; }
@@ -42,16 +35,6 @@ namespace UnityEngine.InputSystem.Utilities
             }
         }
 
-        public TValue[] ToArray()
-        {
-            TValue[] result = new TValue[m_Length];
-            if (m_Length > 0)
-            {
-                Array.Copy(m_Array, m_StartIndex, result, 0, m_Length);
-            }
-            return result;
-        }
-
         public Enumerator GetEnumerator()
         {
             return new Enumerator(m_Array, m_StartIndex, m_Length);
@@ -65,11 +48,6 @@ namespace UnityEngine.InputSystem.Utilities
         IEnumerator IEnumerable.GetEnumerator()
         {
             return GetEnumerator();
-        }
-
-        public static implicit operator ReadOnlyArray<TValue>(TValue[] array)
-        {
-            return new ReadOnlyArray<TValue>(array);
         }
 
         public override string ToString()
