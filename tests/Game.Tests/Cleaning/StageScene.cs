@@ -78,17 +78,21 @@ namespace Game.Tests.Cleaning
             Add<AntiqueGenerator>("AntiqueGenerator").With("objectHeight", 12f);
         }
 
+        /// <summary>Adds a ToolBase of type resting at the given slot, as AddTool&lt;T&gt;.</summary>
+        public ToolBase AddTool(ToolType type, int slot, params (Type state, ToolStateName number)[] states) => AddTool<ToolBase>(type, slot, states);
+
         /// <summary>
-        /// Adds a tool of type resting at the given slot below the antique: its visual, a box collider
-        /// on the Tool layer where it rests (clicked to pick it up or put it back), the moving states
-        /// every tool has and the given using states (type, number).
+        /// Adds a tool of class T and type resting at the given slot below the antique: its visual, a box
+        /// collider on the Tool layer where it rests (clicked to pick it up or put it back), the moving
+        /// states every tool has and the given states (type, number), a given state taking the place of
+        /// the moving state of its number.
         /// </summary>
-        public ToolBase AddTool(ToolType type, int slot, params (Type state, ToolStateName number)[] states)
+        public T AddTool<T>(ToolType type, int slot, params (Type state, ToolStateName number)[] states) where T : ToolBase
         {
             var data = ScriptableObject.CreateInstance<ToolDataSO>();
             data.toolType = type;
             data.brushData = Brush(0.5f);
-            ToolBase tool = Add<ToolBase>("Tool " + type, new Vector3(-3f + 1.5f * slot, -1.8f, -16f)).With("toolData", data);
+            T tool = Add<T>("Tool " + type, new Vector3(-3f + 1.5f * slot, -1.8f, -16f)).With("toolData", data);
             GameObject visual = Child(tool.gameObject, "Visual");
             visual.AddComponent<ToolVisual>();
             Child(visual, "Model").AddComponent<MeshRenderer>().sharedMaterial = new Material((UnityEngine.Shader)null);
@@ -104,12 +108,13 @@ namespace Game.Tests.Cleaning
                 (typeof(DirectMoveState), ToolStateName.DirectMove), (typeof(DeselectAnimationState), ToolStateName.DeselectAnimation),
                 (typeof(EndUseState), ToolStateName.EndUse)
             };
+            all.RemoveAll(moving => Array.Exists(states, given => given.number == moving.Item2));
             all.AddRange(states);
             foreach (var (state, number) in all)
             {
                 Child(tool.gameObject, state.Name).AddComponent(state).With("toolState", number);
             }
-            tool.GetComponentInChildren<MoveState>(true).With("lerpValue", 30f);
+            tool.GetComponentInChildren<MoveState>(true)?.With("lerpValue", 30f);
             Tool[type] = tool;
             return tool;
         }
@@ -164,11 +169,14 @@ namespace Game.Tests.Cleaning
         public Vector2 ScreenOf(float x, float y)
         {
             Vector3 local = new Vector3((x + 0.5f) / Res - 0.5f, (y + 0.5f) / Res - 0.5f, 0f) * Size;
-            return Camera.WorldToScreenPoint(Spawned.AntiqueMeshes[0].Parts[0].transform.TransformPoint(local));
+            return ScreenOf(Spawned.AntiqueMeshes[0].Parts[0].transform.TransformPoint(local));
         }
 
         /// <summary>Where the tool's resting place is on the screen.</summary>
-        public Vector2 ScreenOf(ToolBase tool) => Camera.WorldToScreenPoint(tool.GetComponentInChildren<ToolMouseDetector>().transform.position);
+        public Vector2 ScreenOf(ToolBase tool) => ScreenOf(tool.GetComponentInChildren<ToolMouseDetector>().transform.position);
+
+        /// <summary>Where a world point is on the screen.</summary>
+        public Vector2 ScreenOf(Vector3 world) => Camera.WorldToScreenPoint(world);
 
         /// <summary>Moves the mouse to a screen point and runs frames.</summary>
         public void MoveTo(Vector2 point, int frames = 20)
@@ -278,7 +286,7 @@ namespace Game.Tests.Cleaning
         }
 
         /// <summary>A new child object of parent.</summary>
-        private static GameObject Child(GameObject parent, string name)
+        public static GameObject Child(GameObject parent, string name)
         {
             GameObject go = new GameObject(name);
             go.transform.SetParent(parent.transform, false);

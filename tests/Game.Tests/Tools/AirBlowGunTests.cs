@@ -1,3 +1,4 @@
+using Game.Tests.Cleaning;
 using UnityEngine;
 using UnityEngine.Events;
 using UnityEngine.InputSystem;
@@ -12,21 +13,20 @@ namespace Game.Tests.Tools
         [Fact]
         public void HoldingCleanRampsDrainsAndBlowsDirtOffUntilEmptyAndReleasingRecharges()
         {
-            var scene = new ToolScene();
-            var gun = scene.AddTool<AirBlowGun>(ToolType.AirBlowGun, 0f,
-                (typeof(UnSelectState), ToolStateName.Deactivate), (typeof(SelectAnimationState), ToolStateName.SelectAnimation),
+            var scene = new StageScene(ToolType.AirBlowGun);
+            var gun = scene.AddTool<AirBlowGun>(ToolType.AirBlowGun, 0,
                 (typeof(AirBlowMoveState), ToolStateName.AirBlowMove), (typeof(AirBlowState), ToolStateName.AirBlowUse),
                 (typeof(AirBlowEndUseState), ToolStateName.EndUse));
             gun.ToolData.brushData.brushFlatStrength = 0.01f;
             gun.ToolData.brushData.paintingTimeLimit = 0.1f;
             Transform visual = gun.transform.Find("Visual");
-            GameObject detector = ToolScene.Child(visual.gameObject, "MeshDetector");
-            Transform gauge = ToolScene.Child(gun.gameObject, "Gauge").AddComponent<AngleLerp>().transform;
+            GameObject detector = StageScene.Child(visual.gameObject, "MeshDetector");
+            Transform gauge = StageScene.Child(gun.gameObject, "Gauge").AddComponent<AngleLerp>().transform;
             gun.With("performanceGraph", AnimationCurve.Linear(0f, 0f, 1f, 1f)).With("angleGauge", gauge.GetComponent<AngleLerp>())
                 .With("meshDetector", detector);
             gun.GetComponentInChildren<AirBlowMoveState>(true).With("lerpValue", 30f).With("rotated", visual)
                 .With("targetLocalRot", Quaternion.identity).With("onUpdate", Recharge(gun));
-            GameObject rayStart = ToolScene.Child(visual.gameObject, "RayStart");
+            GameObject rayStart = StageScene.Child(visual.gameObject, "RayStart");
             rayStart.transform.localPosition = new Vector3(-0.25f, -0.25f, 0f);
             gun.GetComponentInChildren<AirBlowState>(true).With("rayStartTrn", rayStart.transform).With("width", 0.5f).With("height", 0.5f)
                 .With("wCount", 2).With("hCount", 2).With("antiqueLayer", (LayerMask)LayerMask.GetMask("Antique"))
@@ -53,11 +53,11 @@ namespace Game.Tests.Tools
             Engine.RunSeconds(1f);
             Assert.Equal(0f, gun.Battery);
             Assert.False(detector.activeSelf);
-            byte blown = scene.Dirt(16, 16);
+            byte blown = scene.Mask(32, 32).r;
             Assert.InRange(blown, 1, 250);
-            Assert.Equal(255, scene.Dirt(2, 2));
+            Assert.Equal(255, scene.Mask(10, 10).r);
             Engine.RunSeconds(0.5f);
-            Assert.Equal(blown, scene.Dirt(16, 16));
+            Assert.Equal(blown, scene.Mask(32, 32).r);
             Assert.InRange(Quaternion.Angle(Quaternion.identity, gauge.localRotation), 0f, 5f);
 
             Mouse.current.Release(MouseButton.Left);

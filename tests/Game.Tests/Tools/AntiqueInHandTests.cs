@@ -1,3 +1,4 @@
+using Game.Tests.Cleaning;
 using UnityEngine;
 using UnityEngine.InputSystem;
 using UnityEngine.InputSystem.LowLevel;
@@ -11,15 +12,15 @@ namespace Game.Tests.Tools
         [Fact]
         public void RotateMoveZoomAndResetTheAntiqueUnlessADialogueOrPanelIsOpen()
         {
-            var scene = new ToolScene();
-            scene.AntiquePrefab.AddComponent<AntiqueZoom>();
-            scene.Make<RotateObject>("RotateObject").With("rotationSpeed", 0.2f).With("maxSpeed", 600f).With("lerpValue", 5f);
-            scene.Make<MoveObject>("MoveObject");
+            var scene = new StageScene();
+            scene.Antique.antiquePrefab.gameObject.AddComponent<AntiqueZoom>();
+            scene.Add<RotateObject>("RotateObject").With("rotationSpeed", 0.2f).With("maxSpeed", 600f).With("lerpValue", 5f);
+            scene.Add<MoveObject>("MoveObject");
             var zoomData = new ZoomData(new Vector2Int(0, 2), 1f) { zoomCurve = AnimationCurve.Linear(0f, 0f, 1f, 1f) };
-            scene.Make<ZoomObject>("ZoomObject").With("zoomSettings", zoomData);
-            scene.Make<ResetObject>("ResetObject");
-            scene.Make<DialogueRunner>("Dialogue").gameObject.AddComponent<DialogueManager>().With("autoStart", false)
-                .With("blockCanvas", ToolScene.Child(scene.Root, "Block")).With("dialogueCanvas", scene.Make<CanvasGroup>("DialogueCanvas"));
+            scene.Add<ZoomObject>("ZoomObject").With("zoomSettings", zoomData);
+            scene.Add<ResetObject>("ResetObject");
+            scene.Add<DialogueRunner>("Dialogue").gameObject.AddComponent<DialogueManager>().With("autoStart", false)
+                .With("blockCanvas", StageScene.Child(scene.Root, "Block")).With("dialogueCanvas", scene.Add<CanvasGroup>("DialogueCanvas"));
             scene.Load();
             Transform antique = scene.Spawned.transform;
             Vector3 home = antique.position;

@@ -1,3 +1,4 @@
+using Game.Tests.Cleaning;
 using UnityEngine;
 using UnityEngine.InputSystem;
 using UnityEngine.InputSystem.LowLevel;
@@ -13,22 +14,20 @@ namespace Game.Tests.Tools
         [Fact]
         public void AwlJabsBreakAClodAndAToolInUseKnocksLeavesOffByChance()
         {
-            var scene = new ToolScene();
-            var awl = scene.AddTool<ToolBase>(ToolType.Awl, -1f, States(typeof(AwlUseState)));
-            awl.GetComponentInChildren<MoveState>(true).With("lerpValue", 30f);
+            var scene = new StageScene(ToolType.Awl, ToolType.Brush);
+            ToolBase awl = scene.AddTool(ToolType.Awl, 0, (typeof(AwlUseState), ToolStateName.Using));
             awl.GetComponentInChildren<AwlUseState>(true).With("antiqueLayer", (LayerMask)(LayerMask.GetMask("Antique") | 1 << ClodLayer))
                 .With("clodLayerMask", (LayerMask)(1 << ClodLayer)).With("moveDuration", 0.2f)
-                .With("pivot", ToolScene.Child(awl.transform.Find("Visual").gameObject, "Tip").transform);
-            var brush = scene.AddTool<ToolBase>(ToolType.Brush, 1f, States(typeof(BaseFillState)));
-            brush.GetComponentInChildren<MoveState>(true).With("lerpValue", 30f);
+                .With("pivot", StageScene.Child(awl.transform.Find("Visual").gameObject, "Tip").transform);
+            ToolBase brush = scene.AddTool(ToolType.Brush, 1, (typeof(BaseFillState), ToolStateName.Using));
             GameObject bristles = brush.GetComponentInChildren<BarnacleDetector>(true).gameObject;
             bristles.tag = "BarnacleDetector";
             var touch = new Collision(bristles.AddComponent<BoxCollider>(), new[] { new ContactPoint(Vector3.zero, Vector3.back, null, null) }, Vector3.zero);
 
             // A clod of 3 hit points on the antique's left, its two pieces hidden until it breaks.
-            GameObject clodObject = ToolScene.Child(scene.AntiquePrefab, "Clod");
+            GameObject clodObject = StageScene.Child(scene.Antique.antiquePrefab.gameObject, "Clod");
             clodObject.transform.localPosition = new Vector3(-1f, 0f, -0.1f);
-            GameObject main = ToolScene.Child(clodObject, "Main");
+            GameObject main = StageScene.Child(clodObject, "Main");
             main.layer = ClodLayer;
             main.tag = "Clod";
             main.AddComponent<BoxCollider>().size = Vector3.one * 0.4f;
@@ -49,7 +48,7 @@ namespace Game.Tests.Tools
             var blend = main.GetComponent<SkinnedMeshRenderer>();
 
             // Each jab strikes the clod once: the first two dent it, the third breaks it into its pieces.
-            scene.Pick(awl, scene.ScreenOf(clod.transform.position));
+            scene.Pick(ToolType.Awl, scene.ScreenOf(clod.transform.position));
             for (int jab = 1; jab <= 3; jab++)
             {
                 Mouse.current.Press(MouseButton.Left);
@@ -77,7 +76,7 @@ namespace Game.Tests.Tools
             TouchAll();
             Engine.Frame();
             Assert.All(leaves, leaf => Assert.Same(antique, leaf.transform.parent));
-            scene.Pick(brush, scene.ScreenOf(antique.position + Vector3.right));
+            scene.Pick(ToolType.Brush, scene.ScreenOf(antique.position + Vector3.right));
             Mouse.current.Press(MouseButton.Left);
             Engine.Frames(2);
             TouchAll();
@@ -94,29 +93,20 @@ namespace Game.Tests.Tools
             Assert.Empty(Host.Problems);
         }
 
-        /// <summary>The states every hand tool has, with the given using state.</summary>
-        private static (System.Type, ToolStateName)[] States(System.Type use) => new[]
-        {
-            (typeof(UnSelectState), ToolStateName.Deactivate), (typeof(SelectAnimationState), ToolStateName.SelectAnimation),
-            (typeof(MoveState), ToolStateName.Move), (typeof(SurfaceMoveState), ToolStateName.SurfaceMove),
-            (typeof(DirectMoveState), ToolStateName.DirectMove), (use, ToolStateName.Using),
-            (typeof(DeselectAnimationState), ToolStateName.DeselectAnimation)
-        };
-
         private static Rigidbody Piece(GameObject clod, float x)
         {
-            GameObject piece = ToolScene.Child(clod, "Piece");
+            GameObject piece = StageScene.Child(clod, "Piece");
             piece.transform.localPosition = new Vector3(x, 0f, 0f);
             piece.SetActive(false);
             return piece.AddComponent<Rigidbody>();
         }
 
         /// <summary>A leaf of the given kind with a collider, on a stem on the antique's right.</summary>
-        private static GameObject Leaf(ToolScene scene, System.Type kind, float percentage)
+        private static GameObject Leaf(StageScene scene, System.Type kind, float percentage)
         {
-            GameObject stem = ToolScene.Child(scene.AntiquePrefab, "Stem");
+            GameObject stem = StageScene.Child(scene.Antique.antiquePrefab.gameObject, "Stem");
             stem.transform.localPosition = new Vector3(1f, 0f, -0.1f);
-            GameObject leaf = ToolScene.Child(stem, kind.Name);
+            GameObject leaf = StageScene.Child(stem, kind.Name);
             leaf.AddComponent<BoxCollider>().size = Vector3.one * 0.2f;
             ((Leaf)leaf.AddComponent(kind)).With("percentage", percentage).With("destroyDelay", 1f);
             return leaf;

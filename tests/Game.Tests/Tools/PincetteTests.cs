@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using Game.Tests.Cleaning;
 using UnityEngine;
 using UnityEngine.InputSystem;
 using UnityEngine.InputSystem.LowLevel;
@@ -15,26 +16,23 @@ namespace Game.Tests.Tools
         [Fact]
         public void PincettePlucksAndThrowsABarnacleAndPullsAVineOff()
         {
-            var scene = new ToolScene();
+            var scene = new StageScene(ToolType.Pincette);
             var mask = (LayerMask)(1 << BarnacleLayer);
-            var pincette = scene.AddTool<ToolBase>(ToolType.Pincette, 0f,
-                (typeof(UnSelectState), ToolStateName.Deactivate), (typeof(SelectAnimationState), ToolStateName.SelectAnimation),
-                (typeof(MoveState), ToolStateName.Move), (typeof(SurfaceState_Pincette), ToolStateName.SurfaceMove),
-                (typeof(PincetteUseState), ToolStateName.Using), (typeof(DeselectAnimationState), ToolStateName.DeselectAnimation),
+            ToolBase pincette = scene.AddTool(ToolType.Pincette, 0,
+                (typeof(SurfaceState_Pincette), ToolStateName.SurfaceMove), (typeof(PincetteUseState), ToolStateName.Using),
                 (typeof(PincetteHoldState), ToolStateName.PincetteHold), (typeof(PincetteDistCheckState), ToolStateName.PincetteDistCheck),
                 (typeof(PincetteUseState_Vine), ToolStateName.PincetteVine));
             GameObject visual = pincette.transform.Find("Visual").gameObject;
             pincette.gameObject.AddComponent<PincetteRotation>().With("barnacleLayer", mask)
-                .With("leftPivot", ToolScene.Child(visual, "Left").transform).With("rightPivot", ToolScene.Child(visual, "Right").transform)
+                .With("leftPivot", StageScene.Child(visual, "Left").transform).With("rightPivot", StageScene.Child(visual, "Right").transform)
                 .With("leftRayTransform", visual.transform).With("rightRayTransform", visual.transform);
-            pincette.GetComponentInChildren<MoveState>(true).With("lerpValue", 30f);
             pincette.GetComponentInChildren<SurfaceState_Pincette>(true).With("barnacleLayer", mask);
             pincette.GetComponentInChildren<PincetteUseState>(true).With("lerpValue", 30f);
-            var canvas = scene.Make<Canvas>("Canvas");
+            var canvas = scene.Add<Canvas>("Canvas");
             var ring = new GameObject("Ring", typeof(RectTransform));
             ring.transform.SetParent(canvas.transform);
             pincette.GetComponentInChildren<PincetteHoldState>(true).With("holdTime", 0.3f).With("goToBarnacleDuration", 0.1f)
-                .With("barnacleLayer", mask).With("progressCanvas", canvas).With("fillImage", scene.Make<Image>("Fill", ring.transform));
+                .With("barnacleLayer", mask).With("progressCanvas", canvas).With("fillImage", StageScene.Child(ring, "Fill").AddComponent<Image>());
             var arrow = new GameObject("Arrow", typeof(RectTransform)).AddComponent<Animator>();
             arrow.transform.SetParent(canvas.transform);
             pincette.GetComponentInChildren<PincetteDistCheckState>(true).With("minMaxDistance", new Vector2(100f, 200f))
@@ -42,14 +40,15 @@ namespace Game.Tests.Tools
             pincette.GetComponentInChildren<PincetteUseState_Vine>(true).With("speed", 1f);
 
             // On the antique: a one-piece barnacle low on it, counted by a part's condition, and a three-point vine to its right.
-            GameObject barnacleObject = Stuck(scene.AntiquePrefab, "Barnacle", new Vector3(0f, -1.2f, -0.2f), "Untagged");
-            GameObject piece = ToolScene.Child(barnacleObject, "Piece");
+            GameObject prefab = scene.Antique.antiquePrefab.gameObject;
+            GameObject barnacleObject = Stuck(prefab, "Barnacle", new Vector3(0f, -1.2f, -0.2f), "Untagged");
+            GameObject piece = StageScene.Child(barnacleObject, "Piece");
             piece.AddComponent<Rigidbody>().isKinematic = true;
-            var barnacle = barnacleObject.AddComponent<Barnacle>().With("force", 100f).With("upBone", ToolScene.Child(barnacleObject, "Up").transform)
-                .With("downBone", ToolScene.Child(barnacleObject, "Down").transform)
+            var barnacle = barnacleObject.AddComponent<Barnacle>().With("force", 100f).With("upBone", StageScene.Child(barnacleObject, "Up").transform)
+                .With("downBone", StageScene.Child(barnacleObject, "Down").transform)
                 .With("barnaclePieces", new List<BarnaclePiece> { piece.AddComponent<BarnaclePiece>().With("lifetime", 0.5f).With("alphaCurve", AnimationCurve.Linear(0f, 1f, 1f, 0f)) });
-            scene.AntiquePrefab.AddComponent<BarnacleCondition>().Barnacles = new List<Barnacle> { barnacle };
-            GameObject vineObject = ToolScene.Child(scene.AntiquePrefab, "Vine");
+            prefab.AddComponent<BarnacleCondition>().Barnacles = new List<Barnacle> { barnacle };
+            GameObject vineObject = StageScene.Child(prefab, "Vine");
             var points = new List<VinePoint>();
             for (int i = 0; i < 3; i++)
             {
@@ -65,7 +64,7 @@ namespace Game.Tests.Tools
             piece = barnacle.transform.Find("Piece").gameObject;
 
             // Pressing on the barnacle grips it: the pincette goes down onto it.
-            scene.Pick(pincette, scene.ScreenOf(barnacle.transform.position));
+            scene.Pick(ToolType.Pincette, scene.ScreenOf(barnacle.transform.position));
             Mouse.current.Press(MouseButton.Left);
             Engine.RunSeconds(0.25f);
             Assert.Equal((int)ToolStateName.PincetteHold, pincette.FSM.CurStateIndex);
@@ -124,7 +123,7 @@ namespace Game.Tests.Tools
         /// <summary>An object on the barnacle layer with a collider the pincette's rays find.</summary>
         private static GameObject Stuck(GameObject parent, string name, Vector3 position, string tag)
         {
-            GameObject go = ToolScene.Child(parent, name);
+            GameObject go = StageScene.Child(parent, name);
             go.transform.localPosition = position;
             go.layer = BarnacleLayer;
             go.tag = tag;

@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using Game.Tests.Cleaning;
 using UnityEngine;
 using UnityEngine.InputSystem;
 using UnityEngine.InputSystem.LowLevel;
@@ -12,19 +13,15 @@ namespace Game.Tests.Tools
         [Fact]
         public void OnlyAForwardStrokeAgainstABarnacleKnocksItOff()
         {
-            var scene = new ToolScene();
-            var scraper = scene.AddTool<ToolBase>(ToolType.Scrapper, 0f,
-                (typeof(UnSelectState), ToolStateName.Deactivate), (typeof(SelectAnimationState), ToolStateName.SelectAnimation),
-                (typeof(MoveState), ToolStateName.Move), (typeof(SurfaceMoveState), ToolStateName.SurfaceMove),
-                (typeof(DirectMoveState), ToolStateName.DirectMove), (typeof(ScrappingState), ToolStateName.Using));
-            scraper.GetComponentInChildren<MoveState>(true).With("lerpValue", 30f);
-            GameObject blade = ToolScene.Child(scraper.transform.Find("Visual").gameObject, "Blade");
+            var scene = new StageScene(ToolType.Scrapper);
+            ToolBase scraper = scene.AddTool(ToolType.Scrapper, 0, (typeof(ScrappingState), ToolStateName.Using));
+            GameObject blade = StageScene.Child(scraper.transform.Find("Visual").gameObject, "Blade");
             scraper.GetComponentInChildren<ScrappingState>(true).With("scrapperCollider", blade.AddComponent<BarnacleDetector>());
-            GameObject barnacleObject = ToolScene.Child(scene.AntiquePrefab, "Barnacle");
+            GameObject barnacleObject = StageScene.Child(scene.Antique.antiquePrefab.gameObject, "Barnacle");
             barnacleObject.transform.localPosition = new Vector3(0f, 0f, -0.1f);
             barnacleObject.tag = "Barnacle";
             barnacleObject.AddComponent<BoxCollider>().size = Vector3.one * 0.2f;
-            GameObject piece = ToolScene.Child(barnacleObject, "Piece");
+            GameObject piece = StageScene.Child(barnacleObject, "Piece");
             piece.AddComponent<Rigidbody>().isKinematic = true;
             barnacleObject.AddComponent<Barnacle>().With("force", 100f).With("barnaclePieces",
                 new List<BarnaclePiece> { piece.AddComponent<BarnaclePiece>().With("lifetime", 1f).With("alphaCurve", AnimationCurve.Constant(0f, 1f, 1f)) });
@@ -57,7 +54,7 @@ namespace Game.Tests.Tools
                 Engine.Frames(3);
             }
 
-            scene.Pick(scraper, at + new Vector2(0f, 100f));
+            scene.Pick(ToolType.Scrapper, at + new Vector2(0f, 100f));
             Stroke(at + new Vector2(0f, 100f), -10f);
             Assert.False(barnacle.Disabled);
             Assert.Same(barnacle.transform, piece.transform.parent);
