@@ -14,6 +14,8 @@ namespace Game.Tests.Cleaning
         public void TheClothWipesTheCottonSwabFillsItsTipAndIsSwappedAndTheVacuumFillsAndEmptiesItsTank()
         {
             var scene = new StageScene(ToolType.Cloth, ToolType.CottonSwab, ToolType.FabricVacuumCleaner);
+            // The swab scrubs along random rays: a fixed seed makes its footprint the same every run.
+            Random.InitState(1);
             scene.AddPerfectionCheck(false);
             // The cloth's own brush only wets; its scrub brush wipes the dirt off.
             ToolBase cloth = scene.AddTool(ToolType.Cloth, 0, (typeof(WipeState), ToolStateName.Using));
