@@ -15,11 +15,12 @@ public class GameManager : MonoSingleton<GameManager>
     public bool GameClear { get; private set; }
 
     /// <summary>
-    /// Builds the stage list and numbers the stages in order, then follows stage changes and
-    /// clears for the rest of the session.
+    /// Builds the stage list and numbers the stages in order, applies the saved V-sync, then
+    /// follows stage changes and clears for the rest of the session.
     /// </summary>
     public override void Init()
     {
+        ScreenUtils.UpdateVSyncCount();
         gameData.Init();
         for (int i = 0; i < gameData.stages.Count; i++)
         {

@@ -2,7 +2,7 @@ using System;
 using UnityEngine;
 
 /// <summary>
-/// The best result saved for one antique: completion percent and clear state.
+/// The last result saved for one antique: completion percent and clear state.
 /// </summary>
 [Serializable]
 public class StageResult

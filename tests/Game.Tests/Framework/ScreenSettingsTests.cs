@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using System.IO;
 using InHouse.UILibrary.Runtime.OnOff;
+using Player;
 using TMPro;
 using UnityEngine;
 using UnityEngine.UI;
@@ -63,6 +64,12 @@ namespace Game.Tests.Framework
             Assert.Equal((1280, 1024, true), (Screen.width, Screen.height, Screen.fullScreen));
             Assert.Equal((1280, 1024, 0f), (rtScaler.RT.width, rtScaler.RT.height, canvasScaler.matchWidthOrHeight));
             Assert.Empty(Host.Problems);
+
+            // Started again on the same save, the saved V-sync holds before the options are opened.
+            Engine.Boot();
+            BootScene.Load();
+            Engine.Frame();
+            Assert.Equal(0, QualitySettings.vSyncCount);
         }
     }
 }
