@@ -31,30 +31,39 @@ public class UIManager : MonoSingleton<UIManager>
         }
     }
 
-    public void Pop()
+    /// <summary>
+    /// Closes the top panel; false when there is none or it ignores the close while it fades,
+    /// in which case it stays open and on the stack.
+    /// </summary>
+    public bool Pop()
     {
         if (panels.Count == 0)
         {
-            return;
+            return false;
         }
 
         UIPanel panel = panels.Pop();
         if (panel != null)
         {
             panel.InactiveWindow();
+            if (panel.Active)
+            {
+                panels.Push(panel);
+                return false;
+            }
         }
 
         if (panels.Count == 0)
         {
             EventManager.TriggerEvent(EventName.OnUIInActive);
         }
+        return true;
     }
 
     public void PopAll()
     {
-        while (panels.Count > 0)
+        while (Pop())
         {
-            Pop();
         }
     }
 

@@ -29,6 +29,8 @@ namespace Game.Tests.Input
             Engine.Frame();
             int closed = 0;
             EventManager.StartListening(EventName.OnPauseWindowInactive, () => closed++);
+            int stackEmptied = 0;
+            EventManager.StartListening(EventName.OnUIInActive, () => stackEmptied++);
 
             // The pause window of the cleaning scene, with its clean-mode switch.
             var window = new GameObject("Pause");
@@ -51,6 +53,11 @@ namespace Game.Tests.Input
             Assert.True(window.activeSelf);
             Assert.False(UIManager.Instance.PanelEmpty);
             Assert.True(group.alpha < 0.1f);
+            // A second Escape during the fade-in is ignored: the panel stays open and on the stack.
+            Tap(Key.Escape);
+            Assert.True(window.activeSelf);
+            Assert.False(UIManager.Instance.PanelEmpty);
+            Assert.Equal(0, stackEmptied);
             Engine.RunSeconds(0.5f);
             Assert.Equal(1f, group.alpha);
 
@@ -70,7 +77,7 @@ namespace Game.Tests.Input
             Tap(Key.Escape);
             Engine.RunSeconds(0.3f);
             Assert.False(window.activeSelf);
-            Assert.Equal(2, closed);
+            Assert.Equal((2, 2), (closed, stackEmptied));
             Assert.Empty(Host.Problems);
         }
     }
