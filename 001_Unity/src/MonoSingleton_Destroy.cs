@@ -1,13 +1,16 @@
 using UnityEngine;
+using UnityEngine.SceneManagement;
 
 /// <summary>
 /// Singleton that belongs to its scene: Instance finds the scene's object, or creates one, and it
-/// goes with the scene. Once the application quits, Instance is null.
+/// goes with the scene; while that scene is torn down, Instance is null. Once the application
+/// quits, Instance is null.
 /// </summary>
 public class MonoSingleton_Destroy<T> : MonoBehaviour where T : MonoBehaviour
 {
     protected static T instance;
     protected static bool shuttingDown = false;
+    private static Scene scene;
 
     public static T Instance
     {
@@ -19,11 +22,18 @@ public class MonoSingleton_Destroy<T> : MonoBehaviour where T : MonoBehaviour
             }
             if (instance == null)
             {
-                instance = FindObjectOfType<T>();
-                if (instance == null)
+                T found = FindObjectOfType<T>();
+                if (found == null)
                 {
-                    instance = new GameObject(typeof(T).Name).AddComponent<T>();
+                    // The object went with the active scene, which is being torn down: none is made for it.
+                    if (!ReferenceEquals(instance, null) && scene == SceneManager.GetActiveScene())
+                    {
+                        return null;
+                    }
+                    found = new GameObject(typeof(T).Name).AddComponent<T>();
                 }
+                instance = found;
+                scene = found.gameObject.scene;
             }
             return instance;
         }

@@ -15,10 +15,17 @@ namespace Game.Tests.Story
         private UnityEngine.Audio.AudioMixer mixer;
         private PrologueStory story;
         private CanvasGroup cleanButton;
+        private TMPro.TMP_Text antiqueName;
 
-        // The diary scene: the prologue diary, the letter story and the dialogue canvas.
+        // The diary scene: the prologue diary, the letter story and the dialogue canvas; the
+        // cleaning scene: its own localization and the antique's name.
         private void OnSceneLoaded(Scene scene, LoadSceneMode mode)
         {
+            if (scene.name == "MainScene_Day")
+            {
+                StoryScene.Localization();
+                antiqueName = StoryScene.Woken<TMPro.TextMeshProUGUI>("AntiqueName", t => t.gameObject.AddComponent<Localization.LocalizedText>().With("key", "chapter_antique_camera_name"));
+            }
             if (scene.name != "DiaryScene")
                 return;
             StoryScene.Localization();
@@ -81,6 +88,8 @@ namespace Game.Tests.Story
                 Assert.Equal(new[] { 0 }, stages);
                 Assert.Same(data.stages[0], GameManager.Instance.CurStage);
                 Assert.Equal("MainScene_Day", SceneManager.GetActiveScene().name);
+                Assert.Equal("Camera", antiqueName.text);
+                Assert.Single(Object.FindObjectsOfType<Localization.LocalizationManager>());
                 Assert.Empty(Host.Problems);
             }
             finally
