@@ -24,7 +24,8 @@ namespace Febucci.UI.Core.Parsing
     {
         private const string WaitTag = "waitfor=";
 
-        // Every <...> tag is left out of the shown text; a '<' with no '>' after it is shown as it is.
+        // Every <...> tag and {...} appearance tag is left out of the shown text; a '<' or '{' with no
+        // close after it is shown as it is.
         public static ParsedText Parse(string text)
         {
             ParsedText result = new ParsedText();
@@ -37,10 +38,13 @@ namespace Febucci.UI.Core.Parsing
             while (i < text.Length)
             {
                 char c = text[i];
-                int close = c == '<' ? text.IndexOf('>', i + 1) : -1;
-                if (close > i + 1 && text.IndexOf('<', i + 1, close - i - 1) < 0)
+                int close = c == '<' ? text.IndexOf('>', i + 1) : c == '{' ? text.IndexOf('}', i + 1) : -1;
+                if (close > i + 1 && text.IndexOf(c, i + 1, close - i - 1) < 0)
                 {
-                    AddMarker(result, text.Substring(i + 1, close - i - 1), shown.Length);
+                    if (c == '<')
+                    {
+                        AddMarker(result, text.Substring(i + 1, close - i - 1), shown.Length);
+                    }
                     i = close + 1;
                     continue;
                 }

@@ -29,7 +29,8 @@ namespace Game.Tests.Story
             Assert.False(canvas.gameObject.activeSelf);
             Assert.Equal(0f, canvas.alpha);
 
-            EventManager<string>.TriggerEvent(EventName.OnShowNarrativeTeller, "Hello");
+            // A telephone message line, wrapped in its appearance tag.
+            EventManager<string>.TriggerEvent(EventName.OnShowNarrativeTeller, "{fade d=0.5}Hello");
             Engine.RunSeconds(1f);
             Assert.True(canvas.gameObject.activeSelf);
             Assert.Equal("Hello", text.text);
