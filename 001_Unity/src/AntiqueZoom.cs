@@ -195,10 +195,9 @@ public class AntiqueZoom : MonoBehaviour
         // clamping.
         curZoomState += value * Time.deltaTime * 3;
         curZoomState = Mathf.Clamp(curZoomState, zoomData.zoomMinMax.x, zoomData.zoomMinMax.y);
-        var distance = Vector3.Distance(cam.transform.position, GetZoomPos());
             
-        // Unlike CalculateZoomPos this needs moveObject to be present.
-        zoomPos = moveObject.GetZoomPos(distance);
+        // Same target rule as CalculateZoomPos, with or without an enabled moveObject.
+        CalculateZoomPos();
     }
 
     void ResetZoom()
