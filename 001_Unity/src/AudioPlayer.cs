@@ -311,9 +311,10 @@ public class AudioPlayer : MonoBehaviour
     /// </summary>
     protected virtual void FadeOut(float duration, bool release = false, float preDelay = 0)
     {
-        // Stopping all coroutines also cancels a running fade-in or timed release, so only this
-        // fade-out goes on.
-        StopAllCoroutines();
+        // Without a pre-delay, stopping all coroutines also cancels a running fade-in or timed
+        // release, so only this fade-out goes on. A delayed fade-out lets the fade-in finish first.
+        if (preDelay <= 0)
+            StopAllCoroutines();
         StartCoroutine(FadeCoroutine(fadeMultiplier, 0, duration / audioSource.pitch, release, preDelay));
     }
 
@@ -355,6 +356,7 @@ public class AudioPlayer : MonoBehaviour
         if (preDelay > 0)
         {
             yield return new WaitForSeconds(preDelay);
+            startVolume = fadeMultiplier;
         }
 
         var timer = 0f;
