@@ -133,7 +133,10 @@ public class Barnacle : MonoBehaviour
         }
         
         piece.StartFalling(toolDir, this.maxHeight, this.force, this.forceRandomRange);
-        this.onBarnacleRemoved?.Invoke();
+        if (health <= 0)
+        {
+            this.onBarnacleRemoved?.Invoke();
+        }
         
         if (!soundAccess)
         {
