@@ -48,7 +48,7 @@ public class CleanVFX : MonoBehaviour
     private void FixedUpdate()
     {
         UpdateVFX();
-        if (dirtChanged)
+        if (dirtChanged && curParticle != null)
         {
             emitTimer += Time.fixedDeltaTime;
             if (updateVFX && emitTimer >= VFX_EMIT_INTERVAL)
