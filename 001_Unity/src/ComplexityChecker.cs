@@ -16,9 +16,10 @@ public class ComplexityChecker : MonoBehaviour
         Vector3 point = hitInfo.point;
         Vector3 normal = hitInfo.normal;
 
-        // Two tangent directions built from the normal; a normal parallel to Vector3.right gives a
-        // zero vector here.
+        // Two tangent directions built from the normal; a normal parallel to Vector3.right falls
+        // back to Vector3.up for the first one.
         Vector3 dir2 = Vector3.Cross(normal, Vector3.right).normalized;
+        if (dir2 == Vector3.zero) dir2 = Vector3.Cross(normal, Vector3.up).normalized;
         Vector3 dir3 = Vector3.Cross(normal, dir2).normalized;
 
         int hitCount = 0;
