@@ -208,7 +208,7 @@ public class ComputeShaderJob
             midPoses.Add(new Vector2Int(0, 0));
             if (midPoses.Count >= maxIndirectCount) break;
         }
-        uvIndicesBuffer.SetData(midPoses);
+        uvIndicesBuffer.SetData(midPoses, 0, 0, Mathf.Min(midPoses.Count, indirectBufferSize));
 
         // Fewer than 8 entries would make a zero-group dispatch, so it is skipped.
         if (uvIndicesBuffer.count < 8) return;

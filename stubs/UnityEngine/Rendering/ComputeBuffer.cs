@@ -44,6 +44,22 @@ namespace UnityEngine
             CopyIn(MemoryMarshal.AsBytes(CollectionsMarshal.AsSpan(data)));
         }
 
+        // Copies count elements of data, from managedBufferStartIndex, to the element computeBufferStartIndex.
+        public void SetData<T>(List<T> data, int managedBufferStartIndex, int computeBufferStartIndex, int count) where T : struct
+        {
+            if (data == null)
+            {
+                throw new ArgumentNullException(nameof(data));
+            }
+            ReadOnlySpan<byte> source = MemoryMarshal.AsBytes(CollectionsMarshal.AsSpan(data).Slice(managedBufferStartIndex, count));
+            int offset = computeBufferStartIndex * stride;
+            if (offset < 0 || offset + source.Length > Bytes.Length)
+            {
+                throw new ArgumentException("The data (" + source.Length + " bytes at " + offset + ") does not fit the ComputeBuffer (" + Bytes.Length + " bytes).");
+            }
+            source.CopyTo(Bytes.AsSpan(offset));
+        }
+
         // Fills data from the start of the buffer, as far as either reaches.
         public void GetData(Array data)
         {
