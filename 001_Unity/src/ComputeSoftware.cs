@@ -75,7 +75,7 @@ public class ComputeSoftware
 
                 // Wetness only accumulates here. A neighbour that is scrubbed keeps its old alpha,
                 // because scrubPixel copies px.a.
-                var alpha = read[uvIdx].a + brushWetAmount;
+                var alpha = norm(read[uvIdx].a) + brushWetAmount;
 
                 var px = scrubPixel(uvIdx);
                 // Brush wetness of 0.3 on alpha 200/255 gives 1.08, which clamps to 255.
