@@ -203,6 +203,7 @@ public class ConsoleCursor : MonoBehaviour
 
     private void Select()
     {
+        canvasGroup.DOKill();
         canvasGroup.DOFade(1f, 0.5f);
     }
 
