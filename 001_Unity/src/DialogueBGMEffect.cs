@@ -55,6 +55,7 @@ public class DialogueBGMEffect : MonoBehaviour
             AudioManager.Instance.ChangeSnapShots(str[0], curSnapshot.fadeInTime);
             if (curSnapshot.noiseAE != null)
             {
+                noisePlayer?.Stop();
                 noisePlayer = AudioManager.Instance.Play(curSnapshot.noiseAE);
             }
             change = true;
