@@ -138,6 +138,9 @@ public class DiaryManager : MonoSingleton<DiaryManager>
         // run later.
         if (sceneType != SceneType.DiaryScene)
         {
+            if (CompleteAction != null)
+                EventManager.StopListening(EventName.OnCompleteDiary, CompleteAction);
+            EventManager.StopListening(EventName.OnCompleteDiary, OnCompleteAction);
             CompleteAction = null;
             CurDialoguePrefab = null;
             diaryState = DiaryState.None;
