@@ -57,7 +57,7 @@ public class DirectionalDust : MonoBehaviour
         }
         else
         {
-            if (!isPlaying)
+            if (!isPlaying && (prevPos - transform.position).sqrMagnitude > 0)
             {
                 Play();
             }
