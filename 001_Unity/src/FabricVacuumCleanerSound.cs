@@ -49,6 +49,7 @@ public class FabricVacuumCleanerSound : MonoBehaviour
             if (motorAudioPlayer != null)
             {
                 motorAudioPlayer?.Stop();
+                motorAudioPlayer = null;
             }
 
             select = false;
