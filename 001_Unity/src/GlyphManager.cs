@@ -40,7 +40,7 @@ public static class GlyphManager
             { "<Gamepad>/leftStickPress", 12 },
             { "<Gamepad>/leftStick", 8 },
             { "<Gamepad>/leftStick/up", 18 },
-            { "<Gamepad>/leftStick/down", 12 },
+            { "<Gamepad>/leftStick/down", 17 },
             { "<Gamepad>/leftStick/left", 25 },
             { "<Gamepad>/leftStick/right", 26 },
             { "<Gamepad>/dpad", 5 },
