@@ -79,6 +79,11 @@ public class LanguageDropDown : MonoBehaviour
     private void OnDisable()
     {
         StopAllCoroutines();
+        if (toggle)
+        {
+            toggle = false;
+            UpdateEvent();
+        }
     }
 
     private void GenerateItems()
