@@ -131,9 +131,9 @@ public class MonoStereoSound
         }
         
 
-        // Only stereo keys are registered in volumes. A material with a mono sound but no stereo
-        // one has no entry, so SetMonoVolume throws KeyNotFoundException on it.
-        foreach (var pair in stereoPlayerDict.Keys.ToList())
+        // Every material with a stereo or mono player is registered in volumes, starting at a
+        // crossfade weight of zero.
+        foreach (var pair in stereoPlayerDict.Keys.Concat(monoPlayerDict.Keys).Distinct().ToList())
         {
             if (volumes.ContainsKey(pair))
             {
