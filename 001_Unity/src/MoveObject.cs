@@ -16,6 +16,7 @@ public class MoveObject : MonoBehaviour
     private bool mouseMoving = false;
     private bool blockAllMove = false;
     private bool gameClear = false;
+    private bool inputHeld = false;
     private float pressDuration = 0;
     
     private Transform antique;
@@ -39,7 +40,7 @@ public class MoveObject : MonoBehaviour
         EventManager.StartListening(EventName.OnCommandMoveAntique, StartMoving);
         EventManager.StartListening(EventName.OnCommandStopMoveAntique, StopMoving);
         EventManager.StartListening(EventName.OnPauseWindowActive, StopMoving);
-        EventManager.StartListening(EventName.OnPauseWindowInactive, StartMoving);
+        EventManager.StartListening(EventName.OnPauseWindowInactive, ResumeMoving);
         EventManager.StartListening(EventName.OnResetAntiquePosition, MoveToCenter);
         EventManager.StartListening(EventName.OnGameClear, GameClear);
         // Both the typed and the untyped resolution events are handled; each recentres the drag
@@ -64,10 +65,12 @@ public class MoveObject : MonoBehaviour
     {
         if (state == InputState.Down)
         {
+            inputHeld = true;
             StartMoving();
         }
         else if (state == InputState.Up)
         {
+            inputHeld = false;
             StopMoving();
             EventManager.TriggerEvent(EventName.OnObjectMoveInputEnd);
         }
@@ -168,6 +171,11 @@ public class MoveObject : MonoBehaviour
     private void StopMoving()
     {
         this.moving = false;
+    }
+
+    private void ResumeMoving()
+    {
+        if (inputHeld) StartMoving();
     }
 
     private void BlockAllMove()
@@ -277,7 +285,8 @@ public class MoveObject : MonoBehaviour
         EventManager.StopListening(EventName.OnChangeResolution, OnChangeResolution);
         EventManager<Vector2Int>.StopListening(EventName.OnChangeResolution, OnChangeResolution);
         EventManager.StopListening(EventName.OnPauseWindowActive, StopMoving);
-        EventManager.StopListening(EventName.OnPauseWindowInactive, StartMoving);
+        EventManager.StopListening(EventName.OnPauseWindowInactive, ResumeMoving);
+        EventManager<Vector2>.StopListening(EventName.OnObjectMoveDelta, OnMoveUpdate);
         EventManager.StopListening(EventName.OnDialogueStart, BlockAllMove);
         EventManager.StopListening(EventName.OnDialogueEnd, BlockAllMoveInactive);
         MonoSingleton<InputManager>.Instance?.StopListen(KeyActionType.Move, GetInput);
