@@ -108,6 +108,7 @@ public class OcarinaSound : MonoBehaviour
     void OnToolUseFinish()
     {
         toolUsing = false;
+        enter = false;
     }
 
     private void OnDestroy() {
