@@ -108,6 +108,10 @@ public class OnboardingPlayer : MonoBehaviour
                 clearActions.Remove(clearEvent);
             }
         }
+        else if (onboardingData.ClearCondition == ClearCondition.TabUnlock)
+        {
+            clearActions.Remove(EventName.None);
+        }
 
         // The index advances on every removal, so a second removal of the same hint would skip one
         // in the sequence.
