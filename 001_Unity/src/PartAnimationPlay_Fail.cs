@@ -86,7 +86,7 @@ public class PartAnimationPlay_Fail : MonoBehaviour, IAntiquePart
     private void TriggerOff()
     {
         // With no off clip the part turns off at once, skipping conditions.
-        if(this.offAnimation == "")
+        if(string.IsNullOrEmpty(this.offAnimation))
         {
             this.animations.Stop();
             this.on = false;
