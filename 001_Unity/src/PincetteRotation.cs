@@ -38,8 +38,8 @@ public class PincetteRotation : MonoBehaviour
     {
         Vector3 leftHitPoint = GetLeftHitPoint();
         Vector3 rightHitPoint = GetRightHitPoint();
-        Quaternion leftRotation = Quaternion.LookRotation(leftHitPoint, leftPivot.up);
-        Quaternion rightRotation = Quaternion.LookRotation(rightHitPoint, rightPivot.up);
+        Quaternion leftRotation = Quaternion.LookRotation(leftHitPoint == Vector3.zero ? leftHitPoint : leftHitPoint - leftPivot.position, leftPivot.up);
+        Quaternion rightRotation = Quaternion.LookRotation(rightHitPoint == Vector3.zero ? rightHitPoint : rightHitPoint - rightPivot.position, rightPivot.up);
         leftPivot.rotation = leftRotation;
         rightPivot.rotation = rightRotation;
     }
