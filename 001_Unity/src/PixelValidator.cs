@@ -156,9 +156,9 @@ public class PixelValidator : MonoBehaviour
         {
             for (int x = 0; x < referenceRawClearTex.width; x++)
             {
-                Color pixel = clearTex.GetPixel(x, y);
+                Color pixel = referenceRawClearTex.GetPixel(x, y);
                 // Inverts the threshold: a channel above 0.5 becomes 0 and one at or below 0.5
-                // becomes 1. After this, only pixels with red at or below 0.5 in clearTex pass the
+                // becomes 1. After this, only pixels with red at or below 0.5 in the reference pass the
                 // red check in ValidateRawClearTexture.
                 pixel.r = pixel.r > 0.5 ? 0 : 1;
                 pixel.g = pixel.g > 0.5 ? 0 : 1;
