@@ -36,9 +36,14 @@ public class PlayParticle : MonoBehaviour
 
     public void SetParticlePrefab(ParticleSystem prefab)
     {
-        // Set after Awake has already run, this assigns the prefab itself without instantiating
-        // it.
-        particle = prefab;
-        isPrefab = true;
+        // The prefab is instantiated here under this object, so Play and Stop act on the copy
+        // whether or not Awake has already run.
+        particle = prefab != null ? Instantiate(prefab, transform) : null;
+        isPrefab = false;
+        if (particle != null)
+        {
+            particle.transform.localPosition = Vector3.zero;
+            particle.transform.localRotation = Quaternion.identity;
+        }
     }
 }
