@@ -25,6 +25,10 @@ public class RotateObject : MonoBehaviour
     private UnityEvent onMouseDragStart;
     private bool isRotating;
     private bool stopRotating;
+    // One bit per stop/continue pair that is currently stopped.
+    private int stopPairs;
+    private readonly List<System.Action> stopHandlers = new List<System.Action>();
+    private readonly List<System.Action> continueHandlers = new List<System.Action>();
     private bool dragging;
     private bool holding;
     private Transform camera;
@@ -33,8 +37,8 @@ public class RotateObject : MonoBehaviour
     private float prevAxis;
 
     /// <summary>
-    /// Each stop event pairs by position with a continue event below; any one of them toggles the
-    /// shared stopRotating flag.
+    /// Each stop event pairs by position with a continue event below; rotation stays stopped while
+    /// any pair's last event was its stop.
     /// </summary>
     private readonly List<EventName> stopRotatingEvt = new List<EventName>()
     {
@@ -60,11 +64,14 @@ public class RotateObject : MonoBehaviour
         EventManager.StartListening(EventName.OnDialogueEnd, UpdateTargetPos);
         EventManager.StartListening(EventName.OnFinishClearAnimation, UpdateTargetPos);
         
-        foreach (var evt in stopRotatingEvt)
-            EventManager.StartListening(evt, StopRotating);
-        
-        foreach (var evt in continueRotatingEvt)
-            EventManager.StartListening(evt, ContinueRotating);
+        for (int i = 0; i < stopRotatingEvt.Count; i++)
+        {
+            int pair = i;
+            stopHandlers.Add(() => StopRotating(pair));
+            continueHandlers.Add(() => ContinueRotating(pair));
+            EventManager.StartListening(stopRotatingEvt[i], stopHandlers[i]);
+            EventManager.StartListening(continueRotatingEvt[i], continueHandlers[i]);
+        }
         
         InputManager.Instance.StartListen(KeyActionType.Rotate, OnRightMouseAction);
         EventManager.StartListening(EventName.OnResetAntiquePosition, ResetRotation);
@@ -93,7 +100,7 @@ public class RotateObject : MonoBehaviour
         target = rotateObj.transform.localRotation;
 
         if (DialogueManager.Instance.AutoStart)
-            StopRotating();
+            StopRotating(stopRotatingEvt.IndexOf(EventName.OnDialogueStart));
     }
 
     private void OnRightMouseAction(InputState state)
@@ -254,16 +261,18 @@ public class RotateObject : MonoBehaviour
         target = rotated.localRotation;
     }
     
-    private void StopRotating()
+    private void StopRotating(int pair)
     {
+        stopPairs |= 1 << pair;
         stopRotating = true;
         if (holding)
             OnRotateEnd();
     }
 
-    private void ContinueRotating()
+    private void ContinueRotating(int pair)
     {
-        stopRotating = false;
+        stopPairs &= ~(1 << pair);
+        stopRotating = stopPairs != 0;
     }
 
     private void OnApplicationFocus(bool hasFocus)
@@ -283,10 +292,10 @@ public class RotateObject : MonoBehaviour
         EventManager.StopListening(EventName.OnFinishClearAnimation, UpdateTargetPos);
         EventManager<Vector2>.StopListening(EventName.OnObjectRotateDelta, OnRotateUpdate);
         
-        foreach (var evt in stopRotatingEvt)
-            EventManager.StopListening(evt, StopRotating);
-        
-        foreach (var evt in continueRotatingEvt)
-            EventManager.StopListening(evt, ContinueRotating);
+        for (int i = 0; i < stopHandlers.Count; i++)
+        {
+            EventManager.StopListening(stopRotatingEvt[i], stopHandlers[i]);
+            EventManager.StopListening(continueRotatingEvt[i], continueHandlers[i]);
+        }
     }
 }
