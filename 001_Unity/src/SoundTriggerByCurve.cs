@@ -45,6 +45,10 @@ public class SoundTriggerByCurve : MonoBehaviour
     {
         // rate is read as the curve's time axis; the result replaces the player's volume
         // multiplier.
+        if (audioPlayer == null)
+        {
+            return;
+        }
         audioPlayer.VolumeMultiplier = curve.Evaluate(rate);
     }
 
