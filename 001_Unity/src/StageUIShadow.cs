@@ -83,5 +83,6 @@ public class StageUIShadow : StageUI
         EventManager.StopListening(EventName.OnChapterRevealAnimStart, InactiveSelectButton);
         EventManager.StopListening(EventName.OnStageClearAnimEnd, ActiveSelectButton);
         EventManager.StopListening(EventName.OnChapterRevealAnimEnd, ActiveSelectButton);
+        LocalizationManager.Instance?.OnLanguageChanged.RemoveListener(LanguageChange);
     }
 }
