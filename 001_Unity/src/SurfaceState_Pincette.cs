@@ -123,12 +123,13 @@ public class SurfaceState_Pincette : ToolState
             if (curBarnacle != null && hit.collider.gameObject == curBarnacle.gameObject) { return; }
 
             curBarnacle?.Deselect();
+            curBarnacle = null;
 
-            // If the hit has no Barnacle, the old one stays deselected but curBarnacle is not
+            // If the hit has no Barnacle, the old one stays deselected and curBarnacle is
             // cleared.
             if (!hit.collider.TryGetComponent<Barnacle>(out var barnacle)) { return; }
 
-            // Disabled barnacles keep the previous reference without a new selection.
+            // Disabled barnacles are not selected.
             if (barnacle.Disabled) { return; }
 
             curBarnacle = barnacle;
