@@ -133,6 +133,10 @@ public class TelephoneHiddenMessage : MonoBehaviour
             audioPlayer = SerializedMonoSingleton<AudioManager>.Instance.Play(messageAE);
             hiddenMessageCoroutine = StartCoroutine(StartHiddenMessage());
         }
+        else
+        {
+            IsHiddenMessageActive = false;
+        }
     }
 
     /// <summary>
