@@ -18,7 +18,7 @@ public class TextureProcessor_AO : MonoBehaviour
     {
         // The preview texture is rebuilt only when either source texture changes; threshold edits
         // just repaint it.
-        if (prevTex != clearTex || prevAO != ao)
+        if ((prevTex != clearTex || prevAO != ao) && clearTex)
         {
             prevTex = clearTex;
             prevAO = ao;
