@@ -47,6 +47,7 @@ public class ToolVisual : MonoBehaviour
                 continue;
 
             child.SetParent(visualRoot);
+            i--;
         }
 
         EventManager<Color>.StartListening(EventName.OnChangeDirtyColor, SetDirtyColor);
