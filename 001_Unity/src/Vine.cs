@@ -55,10 +55,11 @@ public class Vine : MonoBehaviour
             detach = true;
             animator.speed = 1;
             animator.Play("Detach");
+            animator.Update(0f);
             StartCoroutine(WaitDelay());
             // The object is destroyed one second after the detach clip length, after WaitDelay has
             // reported the finish.
-            Destroy(gameObject, animator.GetCurrentAnimatorClipInfo(0).Length + 1);
+            Destroy(gameObject, animator.GetCurrentAnimatorClipInfo(0)[0].clip.length + 1);
         }
 
         CalculateAttachCount(progress);
@@ -66,7 +67,7 @@ public class Vine : MonoBehaviour
 
     private IEnumerator WaitDelay()
     {
-        yield return new WaitForSeconds(animator.GetCurrentAnimatorClipInfo(0).Length);
+        yield return new WaitForSeconds(animator.GetCurrentAnimatorClipInfo(0)[0].clip.length);
         OnDetachFinish?.Invoke();
     }
 

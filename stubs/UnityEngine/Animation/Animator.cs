@@ -204,6 +204,12 @@ namespace UnityEngine
             ChangeState(state, jump ? normalizedTime : 0f);
         }
 
+        // Evaluates the Animator now, by deltaTime, as the player loop does each frame.
+        public void Update(float deltaTime)
+        {
+            Advance(deltaTime);
+        }
+
         public AnimatorStateInfo GetCurrentAnimatorStateInfo(int layerIndex)
         {
             Ensure();
