@@ -125,6 +125,9 @@ public class WindupSound : MonoBehaviour
         if (rotateLoopPlayer)
         {
             rotateLoopPlayer.Stop();
+            if (rotateCoroutine != null) StopCoroutine(rotateCoroutine);
+            rotateCoroutine = null;
+            rotating = false;
             onRotateSoundStop?.Invoke();
             rotateLoopPlayer = null;
         }
