@@ -71,6 +71,11 @@ public class ResolutionDropDown : MonoBehaviour
     private void OnDisable()
     {
         StopAllCoroutines();
+        if (toggle)
+        {
+            toggle = false;
+            UpdateEvent();
+        }
     }
 
     private void GenerateItems()
