@@ -104,7 +104,7 @@ public class PartFlashButton : MonoBehaviour, IAntiquePart
     {
         // With no off clip the animation is just stopped and the state cleared, without the cap
         // check or close event.
-        if (this.offAnimation == "")
+        if (string.IsNullOrEmpty(this.offAnimation))
         {
             this.animations.Stop();
             this.on = false;
