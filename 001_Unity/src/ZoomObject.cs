@@ -11,6 +11,7 @@ public class ZoomObject : MonoBehaviour
     [SerializeField] private UnityEvent onZoomStart;
 
     private bool block;
+    private bool dialogueBlock;
     private bool zoomOn;
 
     private InputAction actionZoomOn;
@@ -24,8 +25,8 @@ public class ZoomObject : MonoBehaviour
 
         EventManager.StartListening(EventName.OnGameClear, OnGameClear);
         EventManager.StartListening(EventName.OnZoomStart, OnZoomStart);
-        EventManager.StartListening(EventName.OnDialogueStart, OnBlockStart);
-        EventManager.StartListening(EventName.OnDialogueEnd, OnBlockEnd);
+        EventManager.StartListening(EventName.OnDialogueStart, OnDialogueStart);
+        EventManager.StartListening(EventName.OnDialogueEnd, OnDialogueEnd);
     }
 
     private void Start()
@@ -144,14 +145,17 @@ public class ZoomObject : MonoBehaviour
     }
     private void OnZoomStart() => onZoomStart?.Invoke();
     private void OnBlockStart() => block = true;
-    private void OnBlockEnd() => block = false;
+    // The end of a move input lifts its own block, not a running dialogue's.
+    private void OnBlockEnd() => block = dialogueBlock;
+    private void OnDialogueStart() => block = dialogueBlock = true;
+    private void OnDialogueEnd() => block = dialogueBlock = false;
 
     private void OnDestroy()
     {
         EventManager.StopListening(EventName.OnZoomStart, OnZoomStart);
         EventManager.StopListening(EventName.OnGameClear, OnGameClear);
-        EventManager.StopListening(EventName.OnDialogueStart, OnBlockStart);
-        EventManager.StopListening(EventName.OnDialogueEnd, OnBlockEnd);
+        EventManager.StopListening(EventName.OnDialogueStart, OnDialogueStart);
+        EventManager.StopListening(EventName.OnDialogueEnd, OnDialogueEnd);
         
         EventManager.StopListening(EventName.OnObjectRotateInputStart, OnBlockStart);
         EventManager.StopListening(EventName.OnObjectRotateInputEnd, OnBlockEnd);
