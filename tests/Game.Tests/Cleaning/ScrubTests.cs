@@ -35,5 +35,22 @@ namespace Game.Tests.Cleaning
             Assert.True(scene.Mask(30, 30).a < scrubbed.a - 20);
             Assert.Empty(Host.Problems);
         }
+
+        [Fact]
+        public void ASmallBrushWetnessWetsAScrubbedPixelGraduallyRatherThanAtOnce()
+        {
+            var scene = new StageScene(ToolType.Brush);
+            ToolBase brush = scene.AddTool(ToolType.Brush, 0, (typeof(ScrubState), ToolStateName.Using));
+            brush.ToolData.brushData.brushWetness = 0.1f;
+            scene.Load();
+            Vector2 centre = scene.ScreenOf(32, 32);
+            scene.Pick(ToolType.Brush, centre);
+
+            scene.Scrub(centre, 5);
+
+            byte wetness = scene.Mask(30, 30).a;
+            Assert.InRange(wetness, 40, 110);
+            Assert.Empty(Host.Problems);
+        }
     }
 }

@@ -42,5 +42,27 @@ namespace Game.Tests.Cleaning
             Assert.Null(scene.Controller.SelectedTool);
             Assert.Empty(Host.Problems);
         }
+
+        [Fact]
+        public void SwitchingFromABrushWithDustToAToolWithoutRightAfterCleaningRaisesNoErrors()
+        {
+            var scene = new StageScene(ToolType.Brush, ToolType.Cloth);
+            scene.AddPerfectionCheck(false);
+            ToolBase brush = scene.AddTool(ToolType.Brush, 0, (typeof(ScrubState), ToolStateName.Using));
+            brush.ToolData.brushData.brushParticle = Engine.CreatePrefab("Dust").AddComponent<ParticleSystem>();
+            brush.ToolData.brushData.particlePerPixel = 10f;
+            ToolBase cloth = scene.AddTool(ToolType.Cloth, 1);
+            cloth.ToolData.brushData.particlePerPixel = 10f;
+            scene.Add<CleanVFX>("CleanVFX").With("brushCursor", scene.Cursor).With("updateVFX", true);
+            scene.Load();
+            Vector2 centre = scene.ScreenOf(32, 32);
+            scene.Pick(ToolType.Brush, centre);
+
+            scene.Scrub(centre, 8);
+            Keyboard.current.Press(Key.Digit2);
+            Engine.RunSeconds(0.5f);
+            Assert.Same(cloth, scene.Controller.SelectedTool);
+            Assert.Empty(Host.Problems);
+        }
     }
 }

@@ -78,6 +78,38 @@ namespace Game.Tests.Parts
             Assert.Empty(Host.Problems);
         }
 
+        [Fact]
+        public void TelephoneMessage_ResetWhileRinging_LetsTheNumberBeDialledAgain()
+        {
+            var scene = new PartScene(new Vector3(0, 10, 0), new Vector3(90, 0, 0));
+            PartScene.Audio();
+            var raised = new List<AchievementName>();
+            Action<AchievementName> onClear = raised.Add;
+            EventManager<AchievementName>.StartListening(EventName.OnAchievementClear, onClear);
+            var onDial = new UnityEvent<int>();
+            var (handset, phone) = PropTests.Telephone(scene, onDial);
+            var message = PartScene.Add<TelephoneHiddenMessage>(phone, "phone", handset, "callAE", PartScene.Sound("Ring", 5f),
+                "preDelay", 0.1f, "callAudioDuration", 3f, "messageDelay", 0.1f);
+            onDial.AddListener(message.OnInputNumber);
+            scene.Start();
+
+            scene.Click(new Vector3(4, 0, 0));
+            foreach (int digit in new[] { 2, 1, 7 })
+                PropTests.Dial(scene, digit);
+            Assert.True(TelephoneHiddenMessage.IsHiddenMessageActive);
+            EventManager.TriggerEvent(EventName.OnSkipSuccessUI);
+            Engine.RunSeconds(3.5f);
+            Assert.Empty(raised);
+            Assert.False(TelephoneHiddenMessage.IsHiddenMessageActive);
+
+            foreach (int digit in new[] { 2, 1, 7 })
+                PropTests.Dial(scene, digit);
+            Engine.RunSeconds(3.5f);
+            Assert.Equal(new[] { AchievementName.TELEPHONE_EASTEREGG }, raised);
+            EventManager<AchievementName>.StopListening(EventName.OnAchievementClear, onClear);
+            Assert.Empty(Host.Problems);
+        }
+
         /// <summary>
         /// GameAchievement's serialized thresholds, as its inspector list holds them.
         /// </summary>

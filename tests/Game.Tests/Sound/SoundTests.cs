@@ -36,11 +36,11 @@ namespace Game.Tests.Sound
         }
 
         private static AudioEvent Event(string name, float length, bool loop = false, float volume = 1f,
-            float pitch = 1f, float fadeOut = 0f, int group = 0)
+            float pitch = 1f, float fadeOut = 0f, int group = 0, float fadeIn = 0f)
         {
             AudioElement element = new AudioElement()
                 .With("clip", StandInAudio.CreateClip(name, length)).With("volume", volume)
-                .With("minPitch", pitch).With("maxPitch", pitch).With("fadeOutTime", fadeOut);
+                .With("minPitch", pitch).With("maxPitch", pitch).With("fadeOutTime", fadeOut).With("fadeInTime", fadeIn);
             AudioEvent audioEvent = ScriptableObject.CreateInstance<AudioEvent>()
                 .With("loop", loop).With("mixerKey", new AudioMixerKey { Id = 2 })
                 .With("maxCountGroupKey", new MaxCountGroupKey { Id = group });
@@ -120,6 +120,23 @@ namespace Game.Tests.Sound
             Engine.RunSeconds(0.6f);
             Assert.Empty(Playing(ambience));
             Assert.Single(Playing(voice));
+            Assert.Empty(Host.Problems);
+        }
+
+        [Fact]
+        public void FadeInAndScheduledFadeOutLeaveTheMiddleAudible()
+        {
+            Host.Boot();
+            AudioManager manager = Manager();
+            AudioEvent chime = Event("Chime", 2f, volume: 0.8f, fadeIn: 0.5f, fadeOut: 0.5f);
+
+            AudioPlayer player = manager.Play(chime);
+            Engine.RunSeconds(1f);
+            Assert.True(player.Source.isPlaying);
+            Assert.Equal(0.8f, player.Source.volume, 2);
+
+            Engine.RunSeconds(1.2f);
+            Assert.False(player.gameObject.activeSelf);
             Assert.Empty(Host.Problems);
         }
 

@@ -22,8 +22,11 @@ namespace Game.Tests.Story
             data.stageDict.Values.First()[0].sequentialOnboardings = new[]
             {
                 Hint("chapter_select", EventName.OnObjectRotateStart),
-                Hint("diary_next", EventName.OnZoomStart)
+                Hint("diary_next", EventName.OnZoomStart),
+                Hint("chapter_locked", EventName.None).With("clearCondition", ClearCondition.TabUnlock),
+                Hint("diary_clean", EventName.None).With("clearCondition", ClearCondition.TabUnlock)
             };
+            data.stageDict.Values.First()[0].antiqueData.unlockPercentage = 50f;
             data.stageDict.Values.First()[0].eventOnboardings = new[] { Hint("result_skip", EventName.OnToolUseFinish, EventName.OnToolUseStart) };
             StoryScene.Managers(data);
             EventManager<int>.TriggerEvent(EventName.OnChangeStage, 0);
@@ -34,6 +37,7 @@ namespace Game.Tests.Story
                 .With("guide", new GameObject("Guide")).With("guideText", StoryScene.Text("GuideText")));
             new GameObject("OnboardingPlayer").AddComponent<OnboardingPlayer>();
             new GameObject("EventOnboardingPlayer").AddComponent<EventOnboardingPlayer>();
+            new GameObject("Highlighter").AddComponent<DirtinessHighlighter>();
             System.Func<string> shown = () => string.Join("|", lines.GetComponentsInChildren<TMP_Text>().Select(t => t.text));
             Engine.Frame();
 
@@ -53,6 +57,15 @@ namespace Game.Tests.Story
             EventManager.TriggerEvent(EventName.OnToolUseFinish);
             Engine.Frame();
             Assert.Equal("Next", shown());
+
+            EventManager.TriggerEvent(EventName.OnZoomStart);
+            Engine.RunSeconds(1.1f);
+            Assert.Equal("Locked", shown());
+            EventManager<float>.TriggerEvent(EventName.OnRefinedCompletionChange, 60f);
+            Engine.RunSeconds(1.1f);
+            Assert.Equal("", shown());
+            Engine.RunSeconds(1.1f);
+            Assert.Equal("Take it", shown());
 
             EventManager.TriggerEvent(EventName.OnGameClear);
             Engine.RunSeconds(1.1f);

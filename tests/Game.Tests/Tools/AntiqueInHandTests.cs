@@ -19,6 +19,8 @@ namespace Game.Tests.Tools
             var zoomData = new ZoomData(new Vector2Int(0, 2), 1f) { zoomCurve = AnimationCurve.Linear(0f, 0f, 1f, 1f) };
             scene.Add<ZoomObject>("ZoomObject").With("zoomSettings", zoomData);
             scene.Add<ResetObject>("ResetObject");
+            scene.Add<UIPanel>("Pause").With("canvasGroup", scene.Add<CanvasGroup>("PauseCanvas"))
+                .With("activeEventName", EventName.OnPauseWindowActive).With("inactiveEventName", EventName.OnPauseWindowInactive);
             scene.Add<DialogueRunner>("Dialogue").gameObject.AddComponent<DialogueManager>().With("autoStart", false)
                 .With("blockCanvas", StageScene.Child(scene.Root, "Block")).With("dialogueCanvas", scene.Add<CanvasGroup>("DialogueCanvas"));
             scene.Load();
@@ -44,7 +46,7 @@ namespace Game.Tests.Tools
             }
             void TryAll()
             {
-                // Move last: its release ends the zoom and rotate blocks, whatever set them.
+                // Move last: its release lifts the zoom and rotate blocks its press set, and no others.
                 Scroll(120f);
                 Drag(MouseButton.Right, 20f);
                 Drag(MouseButton.Middle, 30f);
@@ -52,13 +54,28 @@ namespace Game.Tests.Tools
                 Assert.Equal(home, antique.position);
                 Assert.Equal(Quaternion.identity, antique.rotation);
             }
+            void Pause()
+            {
+                EventManager.TriggerEvent(EventName.OnPauseWindowActive);
+                Engine.RunSeconds(0.5f);
+                MonoSingleton<UIManager>.Instance.Pop();
+                Engine.RunSeconds(0.3f);
+            }
 
             MonoSingleton<UIManager>.Instance.Push(null);
             TryAll();
             MonoSingleton<UIManager>.Instance.Pop();
             EventManager.TriggerEvent(EventName.OnDialogueStart);
+            Pause();
+            TryAll();
             TryAll();
             EventManager.TriggerEvent(EventName.OnDialogueEnd);
+
+            // Closing the pause window with no button held leaves it where it is.
+            Pause();
+            Mouse.current.MoveBy(new Vector2(300f, 0f));
+            Engine.RunSeconds(1f);
+            Assert.Equal(home, antique.position);
 
             // A horizontal drag with Rotate held turns it about the vertical axis (10 x 4 degrees), eased.
             Drag(MouseButton.Right, 20f);
