@@ -116,8 +116,8 @@ public class CharacterController : MonoBehaviour
 
         // With no position argument the character goes to the left, since SetPosition treats
         // anything but "Right" as left.
-        var tmp = name.Length > 1 ? name[1] : "";
-        SetPosition(characterDict[name[0]], tmp);
+        var pos = name.Length > 1 ? name[1] : "";
+        SetPosition(characterDict[name[0]], pos);
     }
 
     /// <summary>

@@ -27,7 +27,6 @@ public class DialogueCharacter : MonoBehaviour
 
     void Awake()
     {
-        var tmp = emotionList;
     }
 
     /// <summary>

@@ -123,15 +123,15 @@ public class ZoomKnobRotation : MonoBehaviour
             targetTransform.localRotation = Quaternion.Lerp(min, max, dist);
 
             // Y-angle change this frame, used as the rotation amount for listeners.
-            float foo = Mathf.Abs(first.eulerAngles.y - targetTransform.localRotation.eulerAngles.y);
+            float rotationAmount = Mathf.Abs(first.eulerAngles.y - targetTransform.localRotation.eulerAngles.y);
 
-            if (!this.rotationStart && foo > 0)
+            if (!this.rotationStart && rotationAmount > 0)
             {
                 this.rotationStart = true;
                 this.onRotationStart?.Invoke();
             }
 
-            this.onDragRotation?.Invoke(foo);
+            this.onDragRotation?.Invoke(rotationAmount);
         }
     }
 
@@ -221,14 +221,14 @@ public class ZoomKnobRotation : MonoBehaviour
 
         this.targetTransform.localRotation = Quaternion.Euler(table);
 
-        var foo = Mathf.Abs(first.eulerAngles.y - Quaternion.Euler(table).eulerAngles.y);
-        if (!this.rotationStart && foo > 0)
+        var rotationAmount = Mathf.Abs(first.eulerAngles.y - Quaternion.Euler(table).eulerAngles.y);
+        if (!this.rotationStart && rotationAmount > 0)
         {
             this.rotationStart = true;
             this.onRotationStart?.Invoke();
         }
 
-        this.onDragRotation?.Invoke(foo);
+        this.onDragRotation?.Invoke(rotationAmount);
     }
     private Vector3 GetHitPoint()
     {
