@@ -217,7 +217,7 @@ public class ComputeShaderJob
         computeShader.SetBuffer(kernelRayScrub, "_uvIndices", uvIndicesBuffer);
 
         // One thread group per 8 entries, e.g. 64 entries give 8 groups.
-        computeShader.Dispatch(kernelRayScrub, (int)(uvIndicesBuffer.count / 8), 1, 1);
+        computeShader.Dispatch(kernelRayScrub, uvIndicesBuffer.count / 8, 1, 1);
     }
 
     /// <summary>

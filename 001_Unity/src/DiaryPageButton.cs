@@ -81,13 +81,13 @@ public class DiaryPageButton : MonoBehaviour
     public void Active()
     {
         Enabled();
-        ((OnOffBase)onOffGroup).On();
+        onOffGroup.On();
     }
 
     public void Inactive()
     {
         Disabled();
-        ((OnOffBase)onOffGroup).Off();
+        onOffGroup.Off();
     }
 
     public void Disabled()
