@@ -51,13 +51,7 @@ namespace UnityEngine
             {
                 throw new ArgumentNullException(nameof(data));
             }
-            ReadOnlySpan<byte> source = MemoryMarshal.AsBytes(CollectionsMarshal.AsSpan(data).Slice(managedBufferStartIndex, count));
-            int offset = computeBufferStartIndex * stride;
-            if (offset < 0 || offset + source.Length > Bytes.Length)
-            {
-                throw new ArgumentException("The data (" + source.Length + " bytes at " + offset + ") does not fit the ComputeBuffer (" + Bytes.Length + " bytes).");
-            }
-            source.CopyTo(Bytes.AsSpan(offset));
+            CopyIn(MemoryMarshal.AsBytes(CollectionsMarshal.AsSpan(data).Slice(managedBufferStartIndex, count)), computeBufferStartIndex * stride);
         }
 
         // Fills data from the start of the buffer, as far as either reaches.
@@ -99,14 +93,14 @@ namespace UnityEngine
             get { return Buffer.bytes; }
         }
 
-        private void CopyIn(ReadOnlySpan<byte> source)
+        private void CopyIn(ReadOnlySpan<byte> source, int offset = 0)
         {
             byte[] target = Bytes;
-            if (source.Length > target.Length)
+            if (offset + source.Length > target.Length)
             {
-                throw new ArgumentException("The data (" + source.Length + " bytes) is larger than the ComputeBuffer (" + target.Length + " bytes).");
+                throw new ArgumentException("The data (" + source.Length + " bytes at " + offset + ") is larger than the ComputeBuffer (" + target.Length + " bytes).");
             }
-            source.CopyTo(target);
+            source.CopyTo(target.AsSpan(offset));
         }
 
         private static Span<byte> ArrayBytes(Array array)
