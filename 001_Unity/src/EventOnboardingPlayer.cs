@@ -73,12 +73,12 @@ public class EventOnboardingPlayer : MonoBehaviour
 
     private void OnGameClear()
     {
-        this.clear = true;
         if (this.clear)
         {
             return;
         }
 
+        this.clear = true;
         DisabledAll();
     }
     

@@ -40,14 +40,12 @@ public class GuidePlayer : MonoBehaviour
 
     private void OnGameClear()
     {
-        // As in the onboarding player, this check always returns, so DisabledAll is never reached
-        // from here.
-        this.clear = true;
         if (this.clear)
         {
             return;
         }
 
+        this.clear = true;
         DisabledAll();
     }
 

@@ -27,7 +27,8 @@ namespace Game.Tests.Story
                 Hint("diary_clean", EventName.None).With("clearCondition", ClearCondition.TabUnlock)
             };
             data.stageDict.Values.First()[0].antiqueData.unlockPercentage = 50f;
-            data.stageDict.Values.First()[0].eventOnboardings = new[] { Hint("result_skip", EventName.OnToolUseFinish, EventName.OnToolUseStart) };
+            data.stageDict.Values.First()[0].eventOnboardings = new[] { Hint("result_skip", EventName.OnToolUseFinish, EventName.OnToolUseStart),
+                Hint("chapter_select", EventName.OnZoomActiveEnd, EventName.OnObjectRotateEnd) };
             StoryScene.Managers(data);
             EventManager<int>.TriggerEvent(EventName.OnChangeStage, 0);
 
@@ -69,6 +70,8 @@ namespace Game.Tests.Story
 
             EventManager.TriggerEvent(EventName.OnGameClear);
             Engine.RunSeconds(1.1f);
+            Assert.Equal("", shown());
+            EventManager.TriggerEvent(EventName.OnObjectRotateEnd);
             Assert.Equal("", shown());
             Assert.Empty(Host.Problems);
         }
